@@ -1,0 +1,14 @@
+/*
+ * Positions tBSwitchInput3 with the same numbers as the horizontal set.
+ */
+using System.Windows.Forms; 
+
+namespace CDEditor
+{
+    public enum tBSwitchInput3Properties : int
+    {
+        Left = 405,
+        Top = 10,
+        Height = 24
+    }
+}
