@@ -472,8 +472,7 @@ namespace CDEditor
 
                 case 1: //Error Diffusion
                     output.Dispose();
-                    output = (Bitmap)source.Clone();
-                    ErrorDiffusion_Floyd_Steinberg(output, Convert.ToByte(ratio * 255d));
+                    output = ErrorDiffused(source, ratio);
                     break;
 
                 case 2: //Edge Detect

@@ -10,7 +10,6 @@
  */
 namespace CDEditor
 {
-    using PrintForm;
     using System;
     using System.Globalization;
     using System.Resources;
