@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
-using PrintForm;
 
 namespace CDEditor
 {

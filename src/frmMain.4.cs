@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using TXTextControl;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
-using PrintForm;
 using System.Resources;
 using System.Diagnostics;
 

@@ -354,7 +354,7 @@ namespace CDEditor
 			pBImage1.Invalidate();
 			image_negative1 = false;
 			cutOff1 = 50;
-			dithering1 = (byte)DitherType.Threshold;
+			dithering1 = (byte)Dithering.Threshold;
 			draw_size1.Width = 0;
 			draw_size1.Height = 0;
 			draw_location1.X = 0;
@@ -384,7 +384,7 @@ namespace CDEditor
 			pBImage2.Invalidate();
 			image_negative2 = false;
 			cutOff2 = 50;
-			dithering2 = (byte)DitherType.Threshold;
+			dithering2 = (byte)Dithering.Threshold;
 			draw_size2.Width = 0;
 			draw_size2.Height = 0;
 			draw_location2.X = 0;
@@ -414,7 +414,7 @@ namespace CDEditor
 			pBImage3.Invalidate();
 			image_negative3 = false;
 			cutOff3 = 50;
-			dithering3 = (byte)DitherType.Threshold;
+			dithering3 = (byte)Dithering.Threshold;
 			draw_size3.Width = 0;
 			draw_size3.Height = 0;
 			draw_location3.X = 0;
@@ -444,7 +444,7 @@ namespace CDEditor
 			pBImage4.Invalidate();
 			image_negative4 = false;
 			cutOff4 = 50;
-			dithering4 = (byte)DitherType.Threshold;
+			dithering4 = (byte)Dithering.Threshold;
 			draw_size4.Width = 0;
 			draw_size4.Height = 0;
 			draw_location4.X = 0;
@@ -546,13 +546,13 @@ namespace CDEditor
 			string RetVal = null;
 			switch (dithering)
 			{
-				case (byte)DitherType.Threshold:
+				case (byte)Dithering.Threshold:
 					RetVal = RM.GetString("Threshold");
 					break;
-				case (byte)DitherType.ErrorDiffusion:
+				case (byte)Dithering.ErrorDiffusion:
 					RetVal = RM.GetString("ErrorDiffusion");
 					break;
-				case (byte)DitherType.EdgeDetection:
+				case (byte)Dithering.EdgeDetection:
 					RetVal = RM.GetString("EdgeDetection");
 					break;
 			}
