@@ -143,6 +143,9 @@ namespace TXTextControl
         {
             tables.Forget();
             Rtf = Encoding.UTF8.GetString(data);
+            // Mono's RichTextBox ends the RTF it saves with a paragraph mark of its own.
+            if (Text.EndsWith("\n"))
+                Replace(TextLength - 1, 1, "");
         }
 
         internal void OnChanged()

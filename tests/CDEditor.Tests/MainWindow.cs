@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using CDEditor;
+
+namespace CDEditor.Tests
+{
+    /// <summary>Opens the program's main window and drives its handlers as a user's clicks would.</summary>
+    internal sealed class MainWindow : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        public readonly frmMain Form = new frmMain();
+
+        public MainWindow()
+        {
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public T Get<T>(string field)
+        {
+            return (T)typeof(frmMain).GetField(field, Private).GetValue(Form);
+        }
+
+        public void Set(string field, object value)
+        {
+            typeof(frmMain).GetField(field, Private).SetValue(Form, value);
+        }
+
+        public object Call(string method, params object[] arguments)
+        {
+            return typeof(frmMain).GetMethod(method, Private).Invoke(Form, arguments);
+        }
+
+        public void Click(string handler)
+        {
+            Call(handler, Form, EventArgs.Empty);
+        }
+
+        public void ClickToolBar(string handler, string button)
+        {
+            Call(handler, Form, new ToolBarButtonClickEventArgs(Get<ToolBarButton>(button)));
+        }
+
+        /// <summary>Answers the next modal window that matches with answer, once it is open.</summary>
+        public static void AnswerDialog(Predicate<Form> matches, Action<Form> answer)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (open.Modal && matches(open))
+                    {
+                        timer.Stop();
+                        answer(open);
+                        return;
+                    }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Types path into the next file dialog's file name box and accepts it.</summary>
+        public static void AnswerFileDialog(string path)
+        {
+            AnswerDialog(form => form.GetType().Name == "DialogForm", delegate(Form dialog)
+            {
+                ComboBox fileName = null;
+                foreach (Control control in All(dialog))
+                    if (control.GetType() == typeof(ComboBox) && (fileName == null || control.Top < fileName.Top))
+                        fileName = (ComboBox)control;
+                fileName.Text = path;
+                dialog.AcceptButton.PerformClick();
+            });
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in All(child))
+                    yield return grandchild;
+            }
+        }
+
+        public void Dispose()
+        {
+            Set("currentFileDirty", false);
+            Form.Close();
+            Form.Dispose();
+        }
+    }
+}

@@ -1,0 +1,214 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using CDEditor;
+using Xunit;
+
+namespace CDEditor.Tests
+{
+    public class MainWindowTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "cdeditor-" + Guid.NewGuid().ToString("N"));
+
+        public MainWindowTests()
+        {
+            Directory.CreateDirectory(folder);
+            Printer.Reset();
+        }
+
+        public void Dispose()
+        {
+            Printer.Reset();
+            Directory.Delete(folder, true);
+        }
+
+        /// <summary>A picture file: a black band across the middle of a white picture of that size.</summary>
+        private string Picture(int width, int height)
+        {
+            string path = Path.Combine(folder, "picture" + width + "x" + height + ".png");
+            using (Bitmap picture = new Bitmap(width, height))
+            {
+                using (Graphics g = Graphics.FromImage(picture))
+                {
+                    g.Clear(Color.White);
+                    using (LinearGradientBrush band = new LinearGradientBrush(new Point(0, 0), new Point(width, 0), Color.Black, Color.Gray))
+                        g.FillRectangle(band, 0, height / 4, width, height / 2);
+                }
+                picture.Save(path, ImageFormat.Png);
+            }
+            return path;
+        }
+
+        private static void InsertImage(MainWindow window, int area, string path)
+        {
+            window.Call("area" + area + "Activate");
+            window.Click("menuItemEditImage_Click");
+            MainWindow.AnswerFileDialog(path);
+            window.ClickToolBar("tBImageEdit" + area + "_ButtonClick", "tBImageEdit" + area + "Button1");
+        }
+
+        private static void EnterCurvedText(MainWindow window, int area, string text)
+        {
+            window.Call("area" + area + "Activate");
+            window.Click("menuItemEditCurvedText_Click");
+            MainWindow.AnswerDialog(form => form is frmEnterCurvedText, delegate(Form dialog)
+            {
+                ((frmEnterCurvedText)dialog).textBox1.Text = text;
+                dialog.AcceptButton.PerformClick();
+            });
+            window.ClickToolBar("tBCurvedTextEdit" + area + "_ButtonClick", "tBCurvedTextEdit" + area + "Button1");
+        }
+
+        private static void TypeText(MainWindow window, int area, string text)
+        {
+            window.Call("area" + area + "Activate");
+            window.Get<TXTextControl.TextControl>("TXInput" + area).SelectedText = text;
+        }
+
+        private static Bitmap Preview(MainWindow window, int area)
+        {
+            return new Bitmap(window.Get<PictureBox>("pBImage" + area).Image);
+        }
+
+        private static bool SamePixels(Bitmap a, Bitmap b)
+        {
+            for (int x = 0; x < a.Width; x++)
+                for (int y = 0; y < a.Height; y++)
+                    if (a.GetPixel(x, y) != b.GetPixel(x, y))
+                        return false;
+            return true;
+        }
+
+        [Fact]
+        public void LayoutSavedAsAndOpenedAgainComesBackTheSame()
+        {
+            string layout = Path.Combine(folder, "label.dlp");
+            using (MainWindow window = new MainWindow())
+            {
+                TypeText(window, 1, "Holiday photos 2026");
+                InsertImage(window, 2, Picture(120, 300));
+                EnterCurvedText(window, 3, "Around the disc");
+                Size imageSize = window.Get<Image>("_image2").Size;
+                MainWindow.AnswerFileDialog(layout);
+                window.Click("menuItemFileSaveAs_Click");
+                Assert.True(File.Exists(layout));
+
+                window.Click("menuItemFileNew_Click");
+                Assert.Equal("", window.Get<TXTextControl.TextControl>("TXInput1").Text);
+                Assert.Null(window.Get<Image>("_image2"));
+
+                MainWindow.AnswerFileDialog(layout);
+                window.Click("menuItemFileOpen_Click");
+                Assert.Equal("Holiday photos 2026", window.Get<TXTextControl.TextControl>("TXInput1").Text);
+                Assert.Equal(imageSize, window.Get<Image>("_image2").Size);
+                Assert.Equal((byte)0, window.Get<byte>("area2LastEditMode"));
+                Assert.Equal("Around the disc", window.Get<string>("curvedText3"));
+                Assert.Equal((byte)2, window.Get<byte>("area3LastEditMode"));
+                Assert.Equal(395, window.Get<int>("distFromCentre3"));
+                Assert.NotNull(window.Get<PictureBox>("pBCurvedText3").Image);
+            }
+        }
+
+        [Fact]
+        public void DamagedLayoutIsRefused()
+        {
+            string layout = Path.Combine(folder, "damaged.dlp");
+            using (BinaryWriter writer = new BinaryWriter(File.Create(layout)))
+            {
+                writer.Write(DLP_File_Markers.DLP_File_ID);
+                writer.Write(DLP_File_Markers.Settings);
+                writer.Write(new byte[] { 5, 0, 1, 1, 1, 1 });
+                writer.Write((byte)99);
+            }
+            using (MainWindow window = new MainWindow())
+                Assert.False((bool)window.Call("OpenFileDLP", layout));
+        }
+
+        [Fact]
+        public void InsertImageFitsThePictureIntoTheAreaAndInvertChangesItsPreview()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                InsertImage(window, 1, Picture(400, 100));
+                PictureBox box = window.Get<PictureBox>("pBImage1");
+                Size size = window.Get<Size>("draw_size1");
+                Point location = window.Get<Point>("draw_location1");
+                Assert.True(size.Width == box.Width - 2 || size.Height == box.Height - 2);
+                Assert.InRange(size.Width * 100 / size.Height, 390, 410);
+                Assert.True(location.X >= 0 && location.Y >= 0 && location.X + size.Width <= box.Width - 2 && location.Y + size.Height <= box.Height - 2);
+                Assert.True(window.Get<bool>("currentFileDirty"));
+
+                Bitmap before = Preview(window, 1);
+                window.ClickToolBar("tBImageEdit1_ButtonClick", "tBImageEdit1Button4");
+                Assert.True(window.Get<bool>("image_negative1"));
+                Point middle = new Point(location.X + size.Width / 2, location.Y + size.Height / 2);
+                Assert.NotEqual(before.GetPixel(middle.X, middle.Y), Preview(window, 1).GetPixel(middle.X, middle.Y));
+            }
+        }
+
+        [Fact]
+        public void DitheringChoiceAndCutOffChangeThePreview()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                InsertImage(window, 4, Picture(100, 200));
+                Bitmap threshold = Preview(window, 4);
+
+                window.Get<TrackBar>("trkBCutOff").Value = 90;
+                window.Click("trkBCutOff_Scroll");
+                Assert.Equal((byte)90, window.Get<byte>("cutOff4"));
+                Bitmap cutOff = Preview(window, 4);
+                Assert.False(SamePixels(threshold, cutOff));
+
+                window.Get<ComboBox>("cBDithering").SelectedIndex = (int)Dithering.EdgeDetection;
+                Assert.Equal((byte)Dithering.EdgeDetection, window.Get<byte>("dithering4"));
+                Assert.False(SamePixels(cutOff, Preview(window, 4)));
+            }
+        }
+
+        [Fact]
+        public void PrintSendsEachInkedAreaToThePrinter()
+        {
+            Environment.SetEnvironmentVariable("CDPRINTER_OUTPUT", folder);
+            using (MainWindow window = new MainWindow())
+            {
+                TypeText(window, 1, "Top text");
+                EnterCurvedText(window, 3, "Bottom curve");
+                window.Click("btnPrint_Click");
+            }
+            string[] printed = Directory.GetFiles(folder, "*.pbm");
+            Array.Sort(printed);
+            Assert.Equal(2, printed.Length);
+            Assert.EndsWith("block0.pbm", printed[0]);
+            Assert.EndsWith("block2.pbm", printed[1]);
+        }
+
+        [Fact]
+        public void SettingsAreCreatedAtTheFirstStartAndReadAtTheNext()
+        {
+            string settings = Path.Combine(Application.StartupPath, "settings.ini");
+            File.Delete(settings);
+            using (MainWindow window = new MainWindow())
+            {
+                Assert.True(File.Exists(settings));
+                MainWindow.AnswerDialog(form => form is frmPreferences, delegate(Form dialog)
+                {
+                    ((NumericUpDown)dialog.Controls["nUDPrintIntensityDefault"]).Value = 9;
+                    ((RadioButton)dialog.Controls["gBSaveImagesImported"].Controls["rBResizedSaving"]).Checked = true;
+                    dialog.AcceptButton.PerformClick();
+                });
+                window.Click("menuItemFilePreferences_Click");
+            }
+            using (MainWindow window = new MainWindow())
+            {
+                Assert.Equal((byte)9, window.Get<byte>("printIntensityDefault"));
+                Assert.Equal((byte)9, window.Get<byte>("printIntensity"));
+                Assert.Equal((byte)SaveImagesImported.ResizedSaving, window.Get<byte>("saveImagesImportedOption"));
+            }
+            File.Delete(settings);
+        }
+    }
+}
