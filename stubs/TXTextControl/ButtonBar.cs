@@ -21,7 +21,7 @@ namespace TXTextControl
 
         public ButtonBar()
         {
-            Height = 27;
+            Height = 28;
         }
 
         /// <summary>The control the buttons act on; set through TextControl.ButtonBar.</summary>
@@ -112,7 +112,7 @@ namespace TXTextControl
         {
             System.Windows.Forms.Button button = new System.Windows.Forms.Button();
             button.Text = text;
-            button.Size = new Size(text.Length > 1 ? 52 : 24, 22);
+            button.Size = new Size(text.Length > 1 ? 52 : 24, 24);
             button.Click += click;
             return button;
         }
