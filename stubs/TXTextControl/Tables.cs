@@ -275,11 +275,7 @@ namespace TXTextControl
         public bool Remove()
         {
             if (table.ColumnCount == 1)
-            {
-                table.Owner.Tables.Drop(table);
-                table.RemoveLines(0, table.RowCount);
-                return true;
-            }
+                return table.Owner.Tables.Remove();
             int column = table.CurrentColumn;
             for (int row = 0; row < table.RowCount; row++)
             {

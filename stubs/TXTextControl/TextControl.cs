@@ -5,7 +5,6 @@
  * the cells apart by tabs, and the control tracks its tables while it is open.
  */
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
