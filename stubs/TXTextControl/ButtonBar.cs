@@ -18,6 +18,8 @@ namespace TXTextControl
         private Button[] buttonPositions = new Button[0];
         private int[] buttonOffsets = new int[0];
         private bool[] buttonSeparators = new bool[0];
+        private TextControl target;
+        private ComboBox fontNames, fontSizes;
 
         public ButtonBar()
         {
@@ -25,7 +27,21 @@ namespace TXTextControl
         }
 
         /// <summary>The control the buttons act on; set through TextControl.ButtonBar.</summary>
-        internal TextControl Target { get; set; }
+        internal TextControl Target
+        {
+            get { return target; }
+            set
+            {
+                if (target != null)
+                    target.SelectionChanged -= ShowFont;
+                target = value;
+                if (target != null)
+                {
+                    target.SelectionChanged += ShowFont;
+                    ShowFont(target, EventArgs.Empty);
+                }
+            }
+        }
 
         public ButtonBarBorderStyle BorderStyle { get; set; }
 
@@ -75,14 +91,14 @@ namespace TXTextControl
             switch (button)
             {
                 case Button.FontName:
-                    ComboBox names = new ComboBox();
+                    ComboBox names = fontNames = new ComboBox();
                     names.Width = 150;
                     foreach (FontFamily family in FontFamily.Families)
                         names.Items.Add(family.Name);
                     names.SelectionChangeCommitted += delegate { SetFont(names.Text, 0, 0); };
                     return names;
                 case Button.FontSize:
-                    ComboBox sizes = new ComboBox();
+                    ComboBox sizes = fontSizes = new ComboBox();
                     sizes.Width = 50;
                     sizes.Items.AddRange(new object[] { "8", "9", "10", "11", "12", "14", "16", "18", "20", "24", "28", "36", "48", "72" });
                     sizes.SelectionChangeCommitted += delegate { SetFont(null, float.Parse((string)sizes.SelectedItem), 0); };
@@ -102,9 +118,9 @@ namespace TXTextControl
                 case Button.Justify:
                     return Make("Justify", delegate { Align(HorizontalAlignment.Left); });
                 case Button.Bullets:
-                    return Make("Bullets", delegate { Bullet(); });
+                    return Make("Bullets", delegate { List(false); });
                 default:
-                    return Make("1. 2.", delegate { Bullet(); });
+                    return Make("1. 2.", delegate { List(true); });
             }
         }
 
@@ -137,11 +153,31 @@ namespace TXTextControl
             Target.Focus();
         }
 
-        private void Bullet()
+        /// <summary>Shows the font of the text at the caret in the font name and size boxes.</summary>
+        private void ShowFont(object sender, EventArgs e)
+        {
+            Font font;
+            try
+            {
+                font = target.SelectionFont ?? target.Font;
+            }
+            catch (NullReferenceException)
+            {
+                // Mono's SelectionFont fails at an empty line while it remembers a selection
+                // length set in code; the boxes keep what they show.
+                return;
+            }
+            if (fontNames != null)
+                fontNames.Text = font.FontFamily.Name;
+            if (fontSizes != null)
+                fontSizes.Text = font.SizeInPoints.ToString();
+        }
+
+        private void List(bool numbers)
         {
             if (Target == null)
                 return;
-            Target.SelectionBullet = !Target.SelectionBullet;
+            Target.List(numbers);
             Target.OnChanged();
             Target.Focus();
         }

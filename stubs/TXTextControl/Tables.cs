@@ -54,8 +54,8 @@ namespace TXTextControl
             Table table = GetItem();
             if (table == null)
                 return false;
-            tables.Remove(table);
             table.RemoveLines(0, table.RowCount);
+            tables.Remove(table);
             return true;
         }
 

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace TXTextControl
@@ -67,7 +68,7 @@ namespace TXTextControl
         public Color TextBackColor
         {
             get { return owner.SelectionBackColor; }
-            set { owner.SelectionBackColor = value; owner.OnChanged(); }
+            set { owner.SelectionBackColor = value; owner.TextBackColor = value; owner.OnChanged(); }
         }
     }
 
@@ -77,6 +78,8 @@ namespace TXTextControl
         private ButtonBar buttonBar;
         private int lineCount = 1;
         private int editLine = -1;
+        private Color textBackColor = Color.Empty;
+        private static readonly Regex listMark = new Regex(@"^(\u2022 |\d+\. )");
 
         public TextControl()
         {
@@ -127,10 +130,36 @@ namespace TXTextControl
             }
         }
 
+        /// <summary>
+        /// Mono's RichTextBox draws no SelectionBackColor. The program gives the whole text one back
+        /// colour, so the control's own back colour shows it, whatever BackColor is set after it.
+        /// </summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = textBackColor.IsEmpty ? value : textBackColor; }
+        }
+
+        internal Color TextBackColor
+        {
+            set
+            {
+                textBackColor = value;
+                base.BackColor = value.IsEmpty ? Color.White : value;
+            }
+        }
+
+        /// <summary>Removes the selected text.</summary>
+        public new void Clear()
+        {
+            SelectedText = "";
+        }
+
         public void ResetContents()
         {
-            Clear();
+            base.Clear();
             tables.Forget();
+            TextBackColor = Color.Empty;
         }
 
         public void Save(out byte[] data, BinaryStreamType format)
@@ -141,6 +170,7 @@ namespace TXTextControl
         public void Load(byte[] data, BinaryStreamType format)
         {
             tables.Forget();
+            TextBackColor = Color.Empty;
             Rtf = Encoding.UTF8.GetString(data);
             // Mono's RichTextBox ends the RTF it saves with a paragraph mark of its own.
             if (Text.EndsWith("\n"))
@@ -201,9 +231,27 @@ namespace TXTextControl
         internal void Replace(int start, int length, string text)
         {
             editLine = LineOf(start);
+            // From a caret first: Mono's RichTextBox can drop a new selection that ends on the
+            // line where a selection made before a click ended.
+            Select(start, 0);
             Select(start, length);
             SelectedText = text;
             editLine = -1;
+        }
+
+        /// <summary>
+        /// Mono's RichTextBox draws no SelectionBullet, so a bullet, or for numbers the paragraph's
+        /// number, is put before each selected paragraph as text. Where the first one already has
+        /// that mark, the marks are taken away instead.
+        /// </summary>
+        internal void List(bool numbers)
+        {
+            int first = LineOf(SelectionStart), last = LineOf(SelectionStart + Math.Max(0, SelectionLength - 1));
+            Match mark = listMark.Match(LineText(first));
+            bool add = !mark.Success || (mark.Value == "\u2022 ") == numbers;
+            for (int line = first; line <= last; line++)
+                Replace(LineStart(line), listMark.Match(LineText(line)).Length, add ? (numbers ? (line - first + 1) + ". " : "\u2022 ") : "");
+            Select(LineStart(first), LineStart(last) + LineText(last).Length - LineStart(first));
         }
 
         public void FontDialog()
@@ -240,12 +288,10 @@ namespace TXTextControl
         {
             CheckBox bullets = new CheckBox();
             bullets.Text = "Bulleted list";
-            bullets.Checked = SelectionBullet;
-            if (Dialog.Show(this, "Bullets", new string[] { "" }, bullets))
-            {
-                SelectionBullet = bullets.Checked;
-                OnChanged();
-            }
+            bool bulleted = LineText(LineOf(SelectionStart)).StartsWith("\u2022 ");
+            bullets.Checked = bulleted;
+            if (Dialog.Show(this, "Bullets", new string[] { "" }, bullets) && bullets.Checked != bulleted)
+                List(false);
         }
 
         public void TabDialog()
@@ -321,8 +367,8 @@ namespace TXTextControl
                     label.Text = labels[i];
                     label.SetBounds(10, 12 + 30 * i, 110, 20);
                     inputs[i].SetBounds(label.Text == "" ? 10 : 125, 10 + 30 * i, label.Text == "" ? 280 : 165, 22);
-                    form.Controls.Add(label);
                     form.Controls.Add(inputs[i]);
+                    form.Controls.Add(label);
                 }
                 System.Windows.Forms.Button ok = new System.Windows.Forms.Button(), cancel = new System.Windows.Forms.Button();
                 ok.Text = "OK";

@@ -75,7 +75,15 @@ namespace CDEditor.Tests
             });
         }
 
-        private static IEnumerable<Control> All(Control parent)
+        /// <summary>Presses and lets go of the left mouse button at point in control.</summary>
+        public static void ClickAt(Control control, System.Drawing.Point point)
+        {
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
+            typeof(Control).GetMethod("OnMouseDown", Private).Invoke(control, new object[] { press });
+            typeof(Control).GetMethod("OnMouseUp", Private).Invoke(control, new object[] { press });
+        }
+
+        public static IEnumerable<Control> All(Control parent)
         {
             foreach (Control child in parent.Controls)
             {

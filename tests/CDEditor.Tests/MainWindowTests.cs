@@ -186,6 +186,87 @@ namespace CDEditor.Tests
             Assert.EndsWith("block2.pbm", printed[1]);
         }
 
+        private static T Child<T>(Control parent, Predicate<T> matches) where T : Control
+        {
+            foreach (Control control in MainWindow.All(parent))
+                if (control is T && matches((T)control))
+                    return (T)control;
+            return null;
+        }
+
+        [Fact]
+        public void FormattedTextDeletesTheSelectionListsParagraphsAndTurnsWhiteOnBlack()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                TypeText(window, 1, "First line\nSecond line");
+                TXTextControl.TextControl text = window.Get<TXTextControl.TextControl>("TXInput1");
+                TXTextControl.ButtonBar bar = window.Get<TXTextControl.ButtonBar>("buttonBarTop");
+                Assert.Equal("15.75", Child<ComboBox>(bar, box => box.Width == 50).Text);
+
+                text.Select(0, 6);
+                window.Click("menuItemEditDelete_Click");
+                Assert.Equal("line\nSecond line", text.Text);
+
+                text.SelectAll();
+                Child<Button>(bar, button => button.Text == "1. 2.").PerformClick();
+                Assert.Equal("1. line\n2. Second line", text.Text);
+                Child<Button>(bar, button => button.Text == "Bullets").PerformClick();
+                Assert.Equal("\u2022 line\n\u2022 Second line", text.Text);
+                Child<Button>(bar, button => button.Text == "Bullets").PerformClick();
+                Assert.Equal("line\nSecond line", text.Text);
+
+                // The dialog's check box is the control a click on it reaches.
+                text.Select(0, 0);
+                MainWindow.AnswerDialog(form => form.Text == "Bullets", delegate(Form dialog)
+                {
+                    CheckBox bullets = Child<CheckBox>(dialog, box => true);
+                    Assert.Same(bullets, dialog.GetChildAtPoint(new Point(bullets.Left + 6, bullets.Top + bullets.Height / 2)));
+                    bullets.Checked = true;
+                    dialog.AcceptButton.PerformClick();
+                });
+                window.Click("menuItemFormatBulletsNumbering_Click");
+                Assert.Equal("\u2022 line\nSecond line", text.Text);
+
+                PrintingArea top = window.Get<PrintingArea>("PA1");
+                window.Click("menuItemFormatWhiteOnBlack_Click");
+                Assert.Equal(Color.Black.ToArgb(), top.Bmp.GetPixel(top.Bmp.Width - 30, top.Bmp.Height / 2).ToArgb());
+                window.Click("menuItemFormatBlackOnWhite_Click");
+                Assert.Equal(Color.White.ToArgb(), top.Bmp.GetPixel(top.Bmp.Width - 30, top.Bmp.Height / 2).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void TableGrowsShrinksAndLeavesTheTextWhenDeleted()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                TypeText(window, 1, "Title\n");
+                TXTextControl.TextControl text = window.Get<TXTextControl.TextControl>("TXInput1");
+                MainWindow.AnswerDialog(form => form is frmInsertTable, dialog => dialog.AcceptButton.PerformClick());
+                window.Click("menuItemTableInsertTable_Click");
+                Assert.Equal("Title\n\t\n\t\n", text.Text);
+
+                text.Select(7, 0);
+                window.Click("menuItemTableInsertColumnRight_Click");
+                window.Click("menuItemTableInsertRowBelow_Click");
+                Assert.Equal("Title\n\t\t\n\t\t\n\t\t\n", text.Text);
+                text.Select(7, 0);
+                window.Click("menuItemTableDeleteColumn_Click");
+                text.Select(7, 0);
+                window.Click("menuItemTableDeleteRow_Click");
+                Assert.Equal("Title\n\t\n\t\n", text.Text);
+
+                // Select Table, then a click inside the table, as a user deletes it.
+                window.Click("menuItemTableSelectTable_Click");
+                Assert.Equal("\t\n\t\n", text.SelectedText);
+                MainWindow.ClickAt(text, text.GetPositionFromCharIndex(7));
+                window.Click("menuItemTableDeleteTable_Click");
+                Assert.Equal("Title\n", text.Text);
+                Assert.Null(text.Tables.GetItem());
+            }
+        }
+
         [Fact]
         public void SettingsAreCreatedAtTheFirstStartAndReadAtTheNext()
         {
