@@ -628,17 +628,18 @@ namespace CDEditor
         /*->Error Diffused method->*/
         private static Bitmap ErrorDiffused(Bitmap source, float ratio)
         {
-            // Works column by column, comparing the luma of source plus stored error with the
-            // ratio threshold. The err bitmap holds ARGB sums carried to later pixels.
+            // Works row by row, comparing the luma of source plus the error carried in with the
+            // ratio threshold. err holds the error, in grey levels, carried to each later pixel.
             int ni, nj;
-            Bitmap err = new Bitmap(source.Width, source.Height);
+            float[,] err = new float[source.Width, source.Height];
             Bitmap output = new Bitmap(source.Width, source.Height);
 
-            for (ni = 0; ni < source.Width; ni++)
+            for (nj = 0; nj < source.Height; nj++)
             {
-                for (nj = 0; nj < source.Height; nj++)
+                for (ni = 0; ni < source.Width; ni++)
                 {
-                    if (GreyScale_8bits(source.GetPixel(ni, nj).ToArgb() + err.GetPixel(ni, nj).ToArgb()) < (byte)(ratio * 255f))
+                    float grey = GreyScale_8bits(source.GetPixel(ni, nj).ToArgb()) + err[ni, nj];
+                    if (grey < (byte)(ratio * 255f))
                     {
                         output.SetPixel(ni, nj, Color.Black);
                     }
@@ -647,29 +648,27 @@ namespace CDEditor
                         output.SetPixel(ni, nj, Color.White);
                     }
 
-                    int error =
-                        (source.GetPixel(ni, nj).ToArgb() + err.GetPixel(ni, nj).ToArgb() - output.GetPixel(ni, nj).ToArgb());
+                    float error = grey - output.GetPixel(ni, nj).R;
 
                     // Spreads the difference to the right, below, below-left and below-right
                     // neighbours in shares of 7, 5, 3 and 1 sixteenths, skipping neighbours
                     // outside the image.
                     if (ni < source.Width - 1)
-                        err.SetPixel(ni + 1, nj, Color.FromArgb(err.GetPixel(ni + 1, nj).ToArgb() + Convert.ToInt32(error * 7 / 16.0)));
+                        err[ni + 1, nj] += error * 7 / 16;
 
                     if (nj < source.Height - 1)
                     {
-                        err.SetPixel(ni, nj + 1, Color.FromArgb(err.GetPixel(ni, nj + 1).ToArgb() + Convert.ToInt32(error * 5 / 16.0)));
+                        err[ni, nj + 1] += error * 5 / 16;
 
                         if (ni > 0)
-                            err.SetPixel(ni - 1, nj + 1, Color.FromArgb(err.GetPixel(ni - 1, nj + 1).ToArgb() + Convert.ToInt32(error * 3 / 16.0)));
+                            err[ni - 1, nj + 1] += error * 3 / 16;
 
                         if (ni < source.Width - 1)
-                            err.SetPixel(ni + 1, nj + 1, Color.FromArgb(err.GetPixel(ni + 1, nj + 1).ToArgb() + Convert.ToInt32(error / 16.0)));
+                            err[ni + 1, nj + 1] += error / 16;
                     }
                 }
             }
 
-            err.Dispose();
             return output;
         }
         /*<-Error Diffused method<-*/

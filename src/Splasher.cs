@@ -14,8 +14,8 @@ namespace CDEditor
 		private static Form splash;
 
 		/// <summary>
-		/// Shows the splash window and paints it at once, since no message loop runs until the
-		/// main window starts.
+		/// Shows the splash window and paints it and its picture at once, since no message loop
+		/// runs until the main window starts.
 		/// </summary>
 		public static void Show()
 		{
@@ -32,6 +32,7 @@ namespace CDEditor
 			splash.Controls.Add(picture);
 			splash.Show();
 			splash.Refresh();
+			picture.Refresh();
 		}
 
 		/// <summary>

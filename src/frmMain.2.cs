@@ -599,6 +599,8 @@ namespace CDEditor
 			DrawCDLayout();
 			if (onLoad)
 			{
+				// Cleared first: the paint runs again under an error message of the open.
+				onLoad = false;
 				// A null or empty name means no file was passed at startup.
 				if ((startOpenedFilename != null) && (startOpenedFilename != ""))
 				{
@@ -608,7 +610,6 @@ namespace CDEditor
 					Update_CDLayout_PA3();
 					Update_CDLayout_PA4();
 				}
-				onLoad = false;
 				// Cleared after the first paint so that opening the start file does not count as
 				// an unsaved change.
 				currentFileDirty = false;

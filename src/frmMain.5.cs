@@ -865,7 +865,11 @@ namespace CDEditor
 					
 					Update_pBImage1();
 				}
-				else if (bTrash != 42)
+				else if (bTrash == 42)
+				{
+					Image1_Clear();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -918,7 +922,11 @@ namespace CDEditor
 					original_resized_image2 = new Bitmap(_image2, draw_size2);
 					Update_pBImage2();
 				}
-				else if (bTrash != 47)
+				else if (bTrash == 47)
+				{
+					Image2_Clear();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -970,7 +978,11 @@ namespace CDEditor
 					original_resized_image3 = new Bitmap(_image3, draw_size3);
 					Update_pBImage3();
 				}
-				else if (bTrash != 67)
+				else if (bTrash == 67)
+				{
+					Image3_Clear();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -1024,7 +1036,11 @@ namespace CDEditor
 
 					Update_pBImage4();
 				}
-				else if (bTrash != 89)
+				else if (bTrash == 89)
+				{
+					Image4_Clear();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -1065,7 +1081,11 @@ namespace CDEditor
 					pBCurvedText1.Image = PrintingArea.CurvedText_Draw(curvedText1, curvedTextFont1, AREA.Top, distFromCentre1);
 					pBCurvedText1.Invalidate();
 				}
-				else if (bTrash != 147)
+				else if (bTrash == 147)
+				{
+					CurvedText1_Clear();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -1101,7 +1121,11 @@ namespace CDEditor
 					pBCurvedText2.Image = PrintingArea.CurvedText_Draw(curvedText2, curvedTextFont2, AREA.Left, distFromCentre2);
 					pBCurvedText2.Invalidate();
 				}
-				else if (bTrash != 169)
+				else if (bTrash == 169)
+				{
+					CurvedText2_Clear();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -1138,7 +1162,11 @@ namespace CDEditor
 					pBCurvedText3.Image = PrintingArea.CurvedText_Draw(curvedText3, curvedTextFont3, AREA.Bottom, distFromCentre3);
 					pBCurvedText3.Invalidate();
 				}
-				else if (bTrash != 233)
+				else if (bTrash == 233)
+				{
+					CurvedText3_Clear();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -1175,7 +1203,11 @@ namespace CDEditor
 					pBCurvedText4.Image = PrintingArea.CurvedText_Draw(curvedText4, curvedTextFont4, AREA.Right, distFromCentre4);
 					pBCurvedText4.Invalidate();
 				}
-				else if (bTrash != 249)
+				else if (bTrash == 249)
+				{
+					CurvedText4_Clear();
+				}
+				else
 				{
 					objFile.Close();
 					return false;

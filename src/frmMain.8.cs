@@ -351,6 +351,8 @@ namespace CDEditor
 					break;
 				case "DeleteImage":
 					Image1_Clear();
+					trkBCutOff.Value = cutOff1;
+					cBDithering.Text = Dither_To_String(dithering1);
 					break;
 				case "Invert":
 					if (_image1 == null)
@@ -379,6 +381,8 @@ namespace CDEditor
 					break;
 				case "DeleteImage":
 					Image2_Clear();
+					trkBCutOff.Value = cutOff2;
+					cBDithering.Text = Dither_To_String(dithering2);
 					break;
 				case "Invert":
 					if (_image2 == null)
@@ -407,6 +411,8 @@ namespace CDEditor
 					break;
 				case "DeleteImage":
 					Image3_Clear();
+					trkBCutOff.Value = cutOff3;
+					cBDithering.Text = Dither_To_String(dithering3);
 					break;
 				case "Invert":
 					if (_image3 == null)
@@ -435,6 +441,8 @@ namespace CDEditor
 					break;
 				case "DeleteImage":
 					Image4_Clear();
+					trkBCutOff.Value = cutOff4;
+					cBDithering.Text = Dither_To_String(dithering4);
 					break;
 				case "Invert":
 					if (_image4 == null)
@@ -454,7 +462,7 @@ namespace CDEditor
 		/// smaller than the box, as Update_pBImage draws it), keeping its proportions and centred.
 		/// image keeps the picture as SaveFileDLP will save it: as opened, or resized when
 		/// saveImagesImportedOption says so. original_resized_image is made from it as OpenFileDLP
-		/// does. Returns false when no file is chosen.
+		/// does. Returns false when no file is chosen or it is not a picture.
 		/// </summary>
 		private bool InsertImage(PictureBox pictureBox, ref Image image, ref Image original_resized_image, ref Size draw_size, ref Point draw_location)
 		{
@@ -462,7 +470,16 @@ namespace CDEditor
 			openFileDialogImage.Filter = "Pictures (*.bmp;*.jpg;*.gif;*.png;*.tif)|*.bmp;*.jpg;*.jpeg;*.gif;*.png;*.tif;*.tiff|All files (*.*)|*.*";
 			if (openFileDialogImage.ShowDialog(this) != DialogResult.OK)
 				return false;
-			Image picture = Image.FromFile(openFileDialogImage.FileName);
+			Image picture;
+			try
+			{
+				picture = Image.FromFile(openFileDialogImage.FileName);
+			}
+			catch
+			{
+				MessageBox.Show(RM.GetString("FileCorrupted"), RM.GetString("FileOpenError"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				return false;
+			}
 			int width = pictureBox.Width - 2, height = pictureBox.Height - 2;
 			float scale = Math.Min((float)width / picture.Width, (float)height / picture.Height);
 			draw_size = new Size(Math.Max(1, (int)(picture.Width * scale)), Math.Max(1, (int)(picture.Height * scale)));

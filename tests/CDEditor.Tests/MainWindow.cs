@@ -64,6 +64,9 @@ namespace CDEditor.Tests
         /// <summary>Types path into the next file dialog's file name box and accepts it.</summary>
         public static void AnswerFileDialog(string path)
         {
+            // Mono's file dialog shows the Desktop where the folder it showed last is gone (each
+            // test deletes its own), and takes no file there unless that folder exists.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             AnswerDialog(form => form.GetType().Name == "DialogForm", delegate(Form dialog)
             {
                 ComboBox fileName = null;

@@ -85,9 +85,11 @@ namespace CDEditor.Tests
         [Fact]
         public void LayoutSavedAsAndOpenedAgainComesBackTheSame()
         {
-            string layout = Path.Combine(folder, "label.dlp");
+            string layout = Path.Combine(folder, "label.dlp"), empty = Path.Combine(folder, "empty.dlp");
             using (MainWindow window = new MainWindow())
             {
+                MainWindow.AnswerFileDialog(empty);
+                window.Click("menuItemFileSaveAs_Click");
                 TypeText(window, 1, "Holiday photos 2026");
                 InsertImage(window, 2, Picture(120, 300));
                 EnterCurvedText(window, 3, "Around the disc");
@@ -109,6 +111,12 @@ namespace CDEditor.Tests
                 Assert.Equal((byte)2, window.Get<byte>("area3LastEditMode"));
                 Assert.Equal(395, window.Get<int>("distFromCentre3"));
                 Assert.NotNull(window.Get<PictureBox>("pBCurvedText3").Image);
+
+                // A layout without them leaves no image or curved text of the one before.
+                MainWindow.AnswerFileDialog(empty);
+                window.Click("menuItemFileOpen_Click");
+                Assert.Null(window.Get<Image>("_image2"));
+                Assert.Null(window.Get<string>("curvedText3"));
             }
         }
 
@@ -141,6 +149,13 @@ namespace CDEditor.Tests
                 Assert.True(location.X >= 0 && location.Y >= 0 && location.X + size.Width <= box.Width - 2 && location.Y + size.Height <= box.Height - 2);
                 Assert.True(window.Get<bool>("currentFileDirty"));
 
+                // A file that is not a picture is refused and leaves the area as it was.
+                File.WriteAllText(Path.Combine(folder, "notes.png"), "not a picture");
+                MainWindow.AnswerFileDialog(Path.Combine(folder, "notes.png"));
+                MainWindow.AnswerDialog(form => form.Text == "File Open Error", dialog => dialog.Close());
+                window.ClickToolBar("tBImageEdit1_ButtonClick", "tBImageEdit1Button1");
+                Assert.Equal(size, window.Get<Size>("draw_size1"));
+
                 Bitmap before = Preview(window, 1);
                 window.ClickToolBar("tBImageEdit1_ButtonClick", "tBImageEdit1Button4");
                 Assert.True(window.Get<bool>("image_negative1"));
@@ -166,6 +181,10 @@ namespace CDEditor.Tests
                 window.Get<ComboBox>("cBDithering").SelectedIndex = (int)Dithering.EdgeDetection;
                 Assert.Equal((byte)Dithering.EdgeDetection, window.Get<byte>("dithering4"));
                 Assert.False(SamePixels(cutOff, Preview(window, 4)));
+
+                window.ClickToolBar("tBImageEdit4_ButtonClick", "tBImageEdit4Button2");
+                Assert.Equal(50, window.Get<TrackBar>("trkBCutOff").Value);
+                Assert.Equal((int)Dithering.Threshold, window.Get<ComboBox>("cBDithering").SelectedIndex);
             }
         }
 

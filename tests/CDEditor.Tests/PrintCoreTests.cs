@@ -99,17 +99,22 @@ namespace CDEditor.Tests
             Assert.Equal(Color.Black.ToArgb(), negative.GetPixel(5, 5).ToArgb());
             Assert.Equal(Color.White.ToArgb(), negative.GetPixel(20, 20).ToArgb());
 
-            // A flat mid grey diffuses into a mix of black and white dots.
-            Bitmap grey = new Bitmap(20, 20);
-            using (Graphics g = Graphics.FromImage(grey))
-                g.Clear(Color.FromArgb(128, 128, 128));
-            Bitmap diffused = PrintingArea.MonochromeConvert(grey, (byte)Dithering.ErrorDiffusion, 0.5f, false);
-            int black = 0;
-            for (int x = 0; x < 20; x++)
-                for (int y = 0; y < 20; y++)
-                    if (diffused.GetPixel(x, y).ToArgb() == Color.Black.ToArgb())
-                        black++;
-            Assert.InRange(black, 1, 399);
+            // A grey gradient, row y at grey level y, diffuses into white dots whose share in
+            // each band of 32 rows follows the band's grey level.
+            Bitmap gradient = new Bitmap(32, 256);
+            for (int y = 0; y < 256; y++)
+                for (int x = 0; x < 32; x++)
+                    gradient.SetPixel(x, y, Color.FromArgb(y, y, y));
+            Bitmap diffused = PrintingArea.MonochromeConvert(gradient, (byte)Dithering.ErrorDiffusion, 0.5f, false);
+            for (int band = 0; band < 8; band++)
+            {
+                int white = 0;
+                for (int y = band * 32; y < band * 32 + 32; y++)
+                    for (int x = 0; x < 32; x++)
+                        if (diffused.GetPixel(x, y).ToArgb() == Color.White.ToArgb())
+                            white++;
+                Assert.InRange(white / 1024.0, (band * 32 + 15.5) / 255 - 0.06, (band * 32 + 15.5) / 255 + 0.06);
+            }
 
             // Edge detection marks the square's border apart from the flat parts, inside a white frame.
             Bitmap edges = PrintingArea.MonochromeConvert(source, (byte)Dithering.EdgeDetection, 0.5f, false);
