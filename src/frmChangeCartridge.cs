@@ -1,10 +1,12 @@
 /*
  * Guides a cartridge change: once shown it moves the carriage to the change position, tells the
- * user to change the cartridge and to confirm, then brings the carriage back. A routine that fails
- * shows its message and ends the change.
+ * user to change the cartridge and to confirm, then brings the carriage back on Done or Cancel. A
+ * routine that fails, or a fault it reports, shows its message and ends the change.
  */
 using System;
 using System.Drawing;
+using System.Resources;
+using System.Text;
 using System.Windows.Forms;
 
 namespace CDEditor
@@ -52,6 +54,7 @@ namespace CDEditor
 			this.btnCancel.Size = new System.Drawing.Size(75, 25);
 			this.btnCancel.TabIndex = 1;
 			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			// 
 			// frmChangeCartridge
 			// 
@@ -91,12 +94,39 @@ namespace CDEditor
 			bool carriagenotbacktohomeposition = false, cartridgenotpresent = false, endofribbon = false, detectnocd = false;
 			string messageString;
 			btnDone.Enabled = false;
-			if (!USBComms.Change_Cartridge_Finish_Routine(ref carriagenotbacktohomeposition, ref cartridgenotpresent, ref endofribbon, ref detectnocd, out messageString))
+			bool finished = USBComms.Change_Cartridge_Finish_Routine(ref carriagenotbacktohomeposition, ref cartridgenotpresent, ref endofribbon, ref detectnocd, out messageString);
+			// The routine leaves these flags for its caller to explain, in the words of USBComms.
+			ResourceManager manager = new ResourceManager("CDEditor.USBCommsRes", typeof(USBComms).Assembly);
+			StringBuilder builder = new StringBuilder(messageString);
+			if (cartridgenotpresent)
+				Explain(builder, manager.GetString("CartridgeNotDetected1") + "\n" + manager.GetString("CartridgeNotDetected2"));
+			if (carriagenotbacktohomeposition)
+				Explain(builder, manager.GetString("CarriageCannotHome"));
+			if (endofribbon)
+				Explain(builder, manager.GetString("RibbonDepleted"));
+			if (!finished || builder.Length > 0)
 			{
-				Fail(messageString);
+				Fail(builder.ToString());
 				return;
 			}
 			DialogResult = DialogResult.OK;
+		}
+
+		/// <summary>
+		/// Once the carriage stands in the change position (Done is offered), Cancel brings it back
+		/// as Done does.
+		/// </summary>
+		private void btnCancel_Click(object sender, System.EventArgs e)
+		{
+			if (btnDone.Enabled)
+				btnDone_Click(sender, e);
+		}
+
+		private static void Explain(StringBuilder builder, string text)
+		{
+			if (builder.Length > 0)
+				builder.Append("\n\n");
+			builder.Append(text);
 		}
 
 		private void Fail(string messageString)

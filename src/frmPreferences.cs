@@ -186,9 +186,9 @@ namespace CDEditor
 		/// </summary>
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			printIntensity = (byte)nUDPrintIntensity.Value;
-			printIntensityDefault = (byte)nUDPrintIntensityDefault.Value;
-			repeatPrint = (byte)nUDRepeatPrint.Value;
+			printIntensity = Shown(nUDPrintIntensity);
+			printIntensityDefault = Shown(nUDPrintIntensityDefault);
+			repeatPrint = Shown(nUDRepeatPrint);
 			saveImagesImportedOption = (byte)(rBResizedSaving.Checked ? SaveImagesImported.ResizedSaving : SaveImagesImported.OriginalSaving);
 			try
 			{
@@ -204,6 +204,18 @@ namespace CDEditor
 				MessageBox.Show(ex.Message, "Preferences", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			DialogResult = DialogResult.OK;
+		}
+
+		/// <summary>
+		/// The value that box shows. Under Mono, NumericUpDown.Value takes typed text only once it
+		/// validates, and leaving the box does not validate it.
+		/// </summary>
+		private static byte Shown(NumericUpDown box)
+		{
+			decimal value;
+			if (decimal.TryParse(box.Text, out value))
+				box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
+			return (byte)box.Value;
 		}
 	}
 }

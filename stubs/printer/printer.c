@@ -6,9 +6,10 @@
  *
  * It answers as the printer that USBComms talks to: command packets (0x1b and a letter) arrive on
  * PIPE02 and print data on PIPE00, and each command queues its reply for the next read on PIPE01.
- * It keeps the EEPROM, the carriage position and the disc's block between calls, and writes each
- * block of print data it receives as a PBM picture (192 dots high, one column each 24 bytes) into
- * the folder that CDPRINTER_OUTPUT names.
+ * It keeps the EEPROM, the carriage position and the disc's block between calls, reports the
+ * carriage away from home (status 0x08) while it stands in the cartridge change position, and
+ * writes each block of print data it receives as a PBM picture (192 dots high, one column each 24
+ * bytes) into the folder that CDPRINTER_OUTPUT names.
  *
  * Settings (environment variables, read at each call):
  *   CDPRINTER_STATUS         status byte it reports (default 0)
@@ -33,6 +34,7 @@ static unsigned char reply[8];
 static unsigned int reply_length;
 static unsigned char eeprom[256];
 static short carriage_position;
+static int changing_cartridge;
 static short block;
 static unsigned int blocks_printed;
 static unsigned int print_datasize;
@@ -94,7 +96,7 @@ static void command(const unsigned char *packet, unsigned int length)
     case 0x53: /* status request */
         answer[0] = 0xAA;
         answer[1] = 0x06;
-        answer[2] = (unsigned char)setting("CDPRINTER_STATUS", 0);
+        answer[2] = (unsigned char)(setting("CDPRINTER_STATUS", 0) | (changing_cartridge ? 0x08 : 0));
         answer[3] = (unsigned char)setting("CDPRINTER_ERROR", 0);
         answer[4] = 0; /* every rotation has finished by the time status is asked */
         answer[5] = 0;
@@ -129,9 +131,14 @@ static void command(const unsigned char *packet, unsigned int length)
             print_datasize = packet[5] | (packet[6] << 8) | (packet[7] << 16) | ((unsigned int)packet[8] << 24);
         }
         break;
+    case 0x47: /* carriage to the cartridge change position */
+        changing_cartridge = 1;
+        break;
+    case 0x48: /* cartridge changed: carriage home */
     case 0x4e: /* carriage home */
     case 0x49: /* reinitialize status: a new job starts at the first block */
         carriage_position = 0;
+        changing_cartridge = 0;
         if (packet[1] == 0x49)
             block = 0;
         break;

@@ -61,6 +61,16 @@ namespace CDEditor.Tests
             timer.Start();
         }
 
+        /// <summary>Answers the next message box captioned caption, handing its text to seen.</summary>
+        public static void AnswerMessage(string caption, Action<string> seen)
+        {
+            AnswerDialog(form => form.Text == caption && form.GetType().Name == "MessageBoxForm", delegate(Form box)
+            {
+                seen((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
+                box.Close();
+            });
+        }
+
         /// <summary>Types path into the next file dialog's file name box and accepts it.</summary>
         public static void AnswerFileDialog(string path)
         {

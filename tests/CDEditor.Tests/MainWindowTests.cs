@@ -286,6 +286,40 @@ namespace CDEditor.Tests
             }
         }
 
+        /// <summary>Runs Change Cartridge, pressing button once the carriage stands in the change position.</summary>
+        private static void ChangeCartridge(MainWindow window, Func<Form, IButtonControl> button)
+        {
+            MainWindow.AnswerDialog(form => form is frmChangeCartridge && ((Control)form.AcceptButton).Enabled, dialog => button(dialog).PerformClick());
+            window.Click("btnChangeCartridge_Click");
+        }
+
+        [Fact]
+        public void ChangeCartridgeExplainsWhatTheFinishFindsAndCancelBringsTheCarriageBack()
+        {
+            System.Resources.ResourceManager texts = new System.Resources.ResourceManager("CDEditor.USBCommsRes", typeof(USBComms).Assembly);
+            using (MainWindow window = new MainWindow())
+            {
+                string message = null;
+                Environment.SetEnvironmentVariable("CDPRINTER_STATUS", "0x01");
+                Environment.SetEnvironmentVariable("CDPRINTER_ERROR", "0x04");
+                MainWindow.AnswerMessage("Change Cartridge", text => message = text);
+                ChangeCartridge(window, dialog => dialog.AcceptButton);
+                Assert.Equal(texts.GetString("CarriageCannotHome"), message);
+                Environment.SetEnvironmentVariable("CDPRINTER_ERROR", "0x02");
+                MainWindow.AnswerMessage("Change Cartridge", text => message = text);
+                ChangeCartridge(window, dialog => dialog.AcceptButton);
+                Assert.Equal(texts.GetString("CartridgeNotDetected1") + "\n" + texts.GetString("CartridgeNotDetected2"), message);
+
+                Printer.Reset();
+                ChangeCartridge(window, dialog => dialog.CancelButton);
+                byte status = 0, error = 0;
+                short steps = 0;
+                USBComms.Send_RequestStatus();
+                USBComms.Read_Status(ref status, ref error, ref steps);
+                Assert.Equal(0, status & 0x08);
+            }
+        }
+
         [Fact]
         public void SettingsAreCreatedAtTheFirstStartAndReadAtTheNext()
         {
@@ -297,10 +331,13 @@ namespace CDEditor.Tests
                 MainWindow.AnswerDialog(form => form is frmPreferences, delegate(Form dialog)
                 {
                     ((NumericUpDown)dialog.Controls["nUDPrintIntensityDefault"]).Value = 9;
+                    // Typed, as a user does: the box's text only.
+                    dialog.Controls["nUDRepeatPrint"].Text = "2";
                     ((RadioButton)dialog.Controls["gBSaveImagesImported"].Controls["rBResizedSaving"]).Checked = true;
                     dialog.AcceptButton.PerformClick();
                 });
                 window.Click("menuItemFilePreferences_Click");
+                Assert.Equal((byte)2, window.Get<byte>("repeatPrint"));
             }
             using (MainWindow window = new MainWindow())
             {
