@@ -61,13 +61,13 @@ namespace CDEditor.Tests
             timer.Start();
         }
 
-        /// <summary>Answers the next message box captioned caption, handing its text to seen.</summary>
-        public static void AnswerMessage(string caption, Action<string> seen)
+        /// <summary>Answers the next message box captioned caption with answer, handing its text to seen.</summary>
+        public static void AnswerMessage(string caption, DialogResult answer, Action<string> seen)
         {
             AnswerDialog(form => form.Text == caption && form.GetType().Name == "MessageBoxForm", delegate(Form box)
             {
                 seen((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
-                box.Close();
+                box.DialogResult = answer;
             });
         }
 

@@ -302,11 +302,11 @@ namespace CDEditor.Tests
                 string message = null;
                 Environment.SetEnvironmentVariable("CDPRINTER_STATUS", "0x01");
                 Environment.SetEnvironmentVariable("CDPRINTER_ERROR", "0x04");
-                MainWindow.AnswerMessage("Change Cartridge", text => message = text);
+                MainWindow.AnswerMessage("Change Cartridge", DialogResult.OK, text => message = text);
                 ChangeCartridge(window, dialog => dialog.AcceptButton);
                 Assert.Equal(texts.GetString("CarriageCannotHome"), message);
                 Environment.SetEnvironmentVariable("CDPRINTER_ERROR", "0x02");
-                MainWindow.AnswerMessage("Change Cartridge", text => message = text);
+                MainWindow.AnswerMessage("Change Cartridge", DialogResult.OK, text => message = text);
                 ChangeCartridge(window, dialog => dialog.AcceptButton);
                 Assert.Equal(texts.GetString("CartridgeNotDetected1") + "\n" + texts.GetString("CartridgeNotDetected2"), message);
 
@@ -317,6 +317,40 @@ namespace CDEditor.Tests
                 USBComms.Send_RequestStatus();
                 USBComms.Read_Status(ref status, ref error, ref steps);
                 Assert.Equal(0, status & 0x08);
+            }
+        }
+
+        [Fact]
+        public void HelpOpensTheHelpFileBesideTheProgramAndTheSuppliersAddressAndAboutNamesTheProgram()
+        {
+            // The help viewer: a script that notes what it is handed.
+            string viewer = Path.Combine(folder, "viewer"), handed = Path.Combine(folder, "handed");
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" >> " + handed + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            System.Resources.ResourceManager texts = new System.Resources.ResourceManager("CDEditor.frmMainRes", typeof(frmMain).Assembly);
+            try
+            {
+                using (MainWindow window = new MainWindow())
+                {
+                    window.Click("menuItemHelpHelpTopics_Click");
+                    window.Click("menuItemHelpOrderSupplies_Click");
+                    string about = null;
+                    MainWindow.AnswerMessage(texts.GetString("SoftwareInformation"), DialogResult.OK, text => about = text);
+                    window.Click("menuItemHelpAbout_Click");
+                    Assert.Equal(texts.GetString("SWNameVersion"), about);
+                }
+                for (int wait = 0; wait < 50 && (!File.Exists(handed) || File.ReadAllLines(handed).Length < 2); wait++)
+                    System.Threading.Thread.Sleep(100);
+                string[] lines = File.ReadAllLines(handed);
+                Array.Sort(lines);
+                string help = Path.Combine(Application.StartupPath, "CDDVDPrinter.chm");
+                Assert.Equal(new[] { help, "http://www.suppliesshop.example/" }, lines);
+                Assert.True(File.Exists(help));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
             }
         }
 
