@@ -79,7 +79,8 @@ namespace TXTextControl
         private int lineCount = 1;
         private int editLine = -1;
         private Color textBackColor = Color.Empty;
-        private static readonly Regex listMark = new Regex(@"^(\u2022 |\d+\. )");
+        private const string Bullet = "\u2022 ";
+        private static readonly Regex listMark = new Regex("^(" + Bullet + @"|\d+\. )");
 
         public TextControl()
         {
@@ -248,9 +249,9 @@ namespace TXTextControl
         {
             int first = LineOf(SelectionStart), last = LineOf(SelectionStart + Math.Max(0, SelectionLength - 1));
             Match mark = listMark.Match(LineText(first));
-            bool add = !mark.Success || (mark.Value == "\u2022 ") == numbers;
+            bool add = !mark.Success || (mark.Value == Bullet) == numbers;
             for (int line = first; line <= last; line++)
-                Replace(LineStart(line), listMark.Match(LineText(line)).Length, add ? (numbers ? (line - first + 1) + ". " : "\u2022 ") : "");
+                Replace(LineStart(line), listMark.Match(LineText(line)).Length, add ? (numbers ? (line - first + 1) + ". " : Bullet) : "");
             Select(LineStart(first), LineStart(last) + LineText(last).Length - LineStart(first));
         }
 
@@ -288,7 +289,7 @@ namespace TXTextControl
         {
             CheckBox bullets = new CheckBox();
             bullets.Text = "Bulleted list";
-            bool bulleted = LineText(LineOf(SelectionStart)).StartsWith("\u2022 ");
+            bool bulleted = LineText(LineOf(SelectionStart)).StartsWith(Bullet);
             bullets.Checked = bulleted;
             if (Dialog.Show(this, "Bullets", new string[] { "" }, bullets) && bullets.Checked != bulleted)
                 List(false);
