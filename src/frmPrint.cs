@@ -106,12 +106,14 @@ namespace CDEditor
 		}
 
 		/// <summary>
-		/// Clears a cancel left from the last print, then runs the flow off the window's thread so
-		/// Cancel stays clickable.
+		/// Clears a cancel left from the last print, lets the paints that showing the dialog left
+		/// pending run (the flow may show a message from its thread at once), then runs the flow off
+		/// the window's thread so Cancel stays clickable.
 		/// </summary>
 		private void frmPrint_Shown(object sender, System.EventArgs e)
 		{
 			USBComms.CancelPrint = false;
+			Application.DoEvents();
 			bWPrint.RunWorkerAsync();
 		}
 
