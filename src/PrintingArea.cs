@@ -608,6 +608,7 @@ namespace CDEditor
 
             b.UnlockBits(dstData);
             srcBitmap.UnlockBits(srcData);
+            srcBitmap.Dispose();
 
             return true;
         }
@@ -623,6 +624,7 @@ namespace CDEditor
             Graphics tmp = Graphics.FromImage(outputBitmap);
             tmp.DrawRectangle(pen, 0, 0, outputBitmap.Width - 1, outputBitmap.Height - 1);
             tmp.Dispose();
+            pen.Dispose();
         }
 
         /*->Error Diffused method->*/

@@ -77,6 +77,7 @@ namespace CDEditor
                 // flag stays false if either call throws, so a missing library also ends in the
                 // connection message below, after the debug box.
                 flag = DllCall.DeviceIoControl(hFile, 0x220010, out lpOutBuffer, 0x12, out lpOutBuffer, 0x12, ref lpBytesReturned, IntPtr.Zero);
+                DllCall.CloseHandle(hFile);
             }
             catch (DllNotFoundException exception2)
             {
@@ -2038,8 +2039,8 @@ namespace CDEditor
             bool localSensorState8 = false;
             bool localSensorState9 = false;
             bool localSensorState10 = false;
-            // Positions map as: 1 fatal, 4 no 24 V, 6 carriage cannot home, 8 EEPROM error, 9
-            // powered off. The texts below are chosen by these local names, not by the flag names.
+            // Positions map as: 1 fatal, 4 no 24 V, 6 carriage cannot home, 7 EEPROM error, 8
+            // powered off.
             num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref localSensorState6, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
             if (num == -1)
             {
@@ -2058,9 +2059,9 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                // The ninth-position flag adds the power-button text, both before and after the
+                // The powered-off flag adds the power-button text, both before and after the
                 // write.
-                if (localSensorState9)
+                if (localSensorState8)
                 {
                     if (messageState)
                     {
@@ -2119,7 +2120,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState9)
+                if (localSensorState8)
                 {
                     if (messageState)
                     {
@@ -2128,9 +2129,9 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("PowerButtonOFF1") + "\n\n" + manager.GetString("PowerButtonOFF2"));
                 }
-                // The eighth-position flag adds the reset text only after the write; the pre-check
+                // The EEPROM error flag adds the reset text only after the write; the pre-check
                 // does not test it.
-                if (localSensorState8)
+                if (localSensorState7)
                 {
                     if (messageState)
                     {

@@ -167,5 +167,23 @@ namespace CDEditor.Tests
             Assert.Equal(messages.GetString("NotConnected1") + "\n" + messages.GetString("NotConnected2"), message);
             Assert.Empty(Directory.GetFiles(output));
         }
+
+        [Fact]
+        public void IntensityWriteStopsOnPowerOffAndEepromErrorButNotOnRibbonEnd()
+        {
+            string message;
+            Environment.SetEnvironmentVariable("CDPRINTER_STATUS", "0x01");
+            Environment.SetEnvironmentVariable("CDPRINTER_ERROR", "0x20");
+            Assert.True(USBComms.WriteEEpromData_Routine(59, 1, new byte[] { 5 }, out message));
+            Assert.Equal("", message);
+
+            Environment.SetEnvironmentVariable("CDPRINTER_ERROR", "0x10");
+            Assert.False(USBComms.WriteEEpromData_Routine(59, 1, new byte[] { 5 }, out message));
+            Assert.Equal(messages.GetString("PowerButtonOFF1") + "\n\n" + messages.GetString("PowerButtonOFF2"), message);
+
+            Environment.SetEnvironmentVariable("CDPRINTER_ERROR", "0x08");
+            Assert.False(USBComms.WriteEEpromData_Routine(59, 1, new byte[] { 5 }, out message));
+            Assert.Equal(messages.GetString("ResetPrinter"), message);
+        }
     }
 }
