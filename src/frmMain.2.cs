@@ -228,8 +228,8 @@ namespace CDEditor
         }
         
         /// <summary>
-        /// Messages appear only when Verify_EEprom_Routine returns false. In that case, error picks
-        /// between two texts and strError is shown afterwards. A true return shows nothing.
+        /// A true return from Verify_EEprom_Routine says the EEPROM is verified. A false one says
+        /// it has an error when the routine set its flag, then shows strError.
         /// </summary>
         private void btn_VerifyEEprom_Click(object sender, System.EventArgs e)
         {
@@ -239,11 +239,11 @@ namespace CDEditor
             {
                 if (error)
                     MessageBox.Show("EEprom has error!");
-                else
-                    MessageBox.Show("EEprom verified.");
 
                 MessageBox.Show(strError, "Cannot Connect to CD/DVD Printer", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            else
+                MessageBox.Show("EEprom verified.");
         }
 
 		/// <summary>

@@ -296,6 +296,9 @@ namespace CDEditor
 			currentpBImage = this.pBImage1;
 			currentpBCurvedText = this.pBCurvedText1;
 			
+			gBCDLayoutDC.Dispose();
+			drawPenSmall.Dispose();
+			drawPenSmallHighlight.Dispose();
 		}
 
 		/// <summary>
@@ -442,6 +445,9 @@ namespace CDEditor
 			currentTextControl = this.TXInput2;
 			currentpBImage = this.pBImage2;
 			currentpBCurvedText = this.pBCurvedText2;
+			gBCDLayoutDC.Dispose();
+			drawPenSmall.Dispose();
+			drawPenSmallHighlight.Dispose();
 		}
 
 		/// <summary>
@@ -585,6 +591,9 @@ namespace CDEditor
 			currentTextControl = this.TXInput3;
 			currentpBImage = this.pBImage3;
 			currentpBCurvedText = this.pBCurvedText3;
+			gBCDLayoutDC.Dispose();
+			drawPenSmall.Dispose();
+			drawPenSmallHighlight.Dispose();
 		}
 	}
 }

@@ -162,6 +162,9 @@ namespace CDEditor
 			currentTextControl = TXInput4;
 			currentpBImage = pBImage4;
 			currentpBCurvedText = pBCurvedText4;
+			g.Dispose();
+			darkPen.Dispose();
+			highlightPen.Dispose();
 		}
 
 		/// <summary>
@@ -184,6 +187,7 @@ namespace CDEditor
 			g.DrawRectangle(darkPen, left3 - 1, top3 - 1, right3 - left3 + 2, bottom3 - top3 + 2);
 			g.DrawRectangle(darkPen, left4 - 1, top4 - 1, right4 - left4 + 2, bottom4 - top4 + 2);
 			darkPen.Dispose();
+			g.Dispose();
 
 			// Detaching the button bar from every text control keeps it from driving an editor
 			// that is no longer visible.
@@ -490,6 +494,7 @@ namespace CDEditor
 			Rectangle drawing_rect = new Rectangle(draw_location1, draw_size1);
 			g.DrawImage(image_on_paper, drawing_rect);
 			g.Dispose();
+			image_on_paper.Dispose();
 			pBImage1.Image = image_on_printableArea;
 			pBImage1.Invalidate();
 		}
@@ -508,6 +513,7 @@ namespace CDEditor
 			Rectangle drawing_rect = new Rectangle(draw_location2, draw_size2);
 			g.DrawImage(image_on_paper, drawing_rect);
 			g.Dispose();
+			image_on_paper.Dispose();
 			pBImage2.Image = image_on_printableArea;
 			pBImage2.Invalidate();
 		}
@@ -526,6 +532,7 @@ namespace CDEditor
 			Rectangle drawing_rect = new Rectangle(draw_location3, draw_size3);
 			g.DrawImage(image_on_paper, drawing_rect);
 			g.Dispose();
+			image_on_paper.Dispose();
 			pBImage3.Image = image_on_printableArea;
 			pBImage3.Invalidate();
 		}
@@ -544,6 +551,7 @@ namespace CDEditor
 			Rectangle drawing_rect = new Rectangle(draw_location4, draw_size4);
 			g.DrawImage(image_on_paper, drawing_rect);
 			g.Dispose();
+			image_on_paper.Dispose();
 			pBImage4.Image = image_on_printableArea;
 			pBImage4.Invalidate();
 		}
@@ -786,6 +794,7 @@ namespace CDEditor
 				currentTextControl.InputPosition = new InputPosition(finish);
 				currentTextControl.Focus();
 			}
+			insertTableDialog.Dispose();
 		}
 		#endregion
 	}

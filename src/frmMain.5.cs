@@ -684,11 +684,11 @@ namespace CDEditor
 		{
 			int intTextControlLength;
 			byte bTrash;
-			BinaryReader objFile; 
-            objFile = new System.IO.BinaryReader(File.OpenRead(filename));
+			BinaryReader objFile = null; 
 
 			try
 			{
+            objFile = new System.IO.BinaryReader(File.OpenRead(filename));
 				// Both header checks must pass before any form state is touched. A mismatch here
 				// leaves the current layout unchanged.
 				if (objFile.ReadInt32() != 1135738052)
@@ -738,7 +738,11 @@ namespace CDEditor
 					TXInput1.Load(tempBytes,BinaryStreamType.RichTextFormat);
 					System.Array.Clear(tempBytes,0,tempBytes.Length);
 				}
-				else if (bTrash != 13)
+				else if (bTrash == 13)
+				{
+					TXInput1.ResetContents();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -761,7 +765,11 @@ namespace CDEditor
 					TXInput2.Load(tempBytes, BinaryStreamType.RichTextFormat);
 					System.Array.Clear(tempBytes,0,tempBytes.Length);
 				}
-				else if (bTrash != 23)
+				else if (bTrash == 23)
+				{
+					TXInput2.ResetContents();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -783,7 +791,11 @@ namespace CDEditor
 					TXInput3.Load(tempBytes, BinaryStreamType.RichTextFormat);
 					System.Array.Clear(tempBytes,0,tempBytes.Length);
 				}
-				else if (bTrash != 32)
+				else if (bTrash == 32)
+				{
+					TXInput3.ResetContents();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -805,7 +817,11 @@ namespace CDEditor
 					TXInput4.Load(tempBytes, BinaryStreamType.RichTextFormat);
 					System.Array.Clear(tempBytes,0,tempBytes.Length);
 				}
-				else if (bTrash != 37)
+				else if (bTrash == 37)
+				{
+					TXInput4.ResetContents();
+				}
+				else
 				{
 					objFile.Close();
 					return false;
@@ -830,7 +846,8 @@ namespace CDEditor
 
 					if (_image1 != null)
 						_image1.Dispose();
-					_image1 = Image.FromStream(tempMemStream);
+					using (Image loaded = Image.FromStream(tempMemStream))
+						_image1 = new Bitmap(loaded);
 					
 					//1 byte
 					image_negative1 = objFile.ReadBoolean();
@@ -891,7 +908,8 @@ namespace CDEditor
 
 					if (_image2 != null)
 						_image2.Dispose();
-					_image2 = Image.FromStream(tempMemStream);
+					using (Image loaded = Image.FromStream(tempMemStream))
+						_image2 = new Bitmap(loaded);
 						
 					//1 byte
 					image_negative2 = objFile.ReadBoolean();
@@ -947,7 +965,8 @@ namespace CDEditor
 
 					if (_image3 != null)
 						_image3.Dispose();
-					_image3 = Image.FromStream(tempMemStream);
+					using (Image loaded = Image.FromStream(tempMemStream))
+						_image3 = new Bitmap(loaded);
 						
 					//1 byte
 					image_negative3 = objFile.ReadBoolean();
@@ -1004,7 +1023,8 @@ namespace CDEditor
 				
 					if (_image4 != null)
 						_image4.Dispose();
-					_image4 = Image.FromStream(tempMemStream);
+					using (Image loaded = Image.FromStream(tempMemStream))
+						_image4 = new Bitmap(loaded);
 
 					//1 byte
 					image_negative4 = objFile.ReadBoolean();
@@ -1219,8 +1239,9 @@ namespace CDEditor
 			{
 				// This handles reads past the end of the file, image data that cannot be decoded,
 				// invalid bitmap sizes and fonts rejected by the binder. Fields assigned before
-				// the failure keep their new values.
-				objFile.Close();
+				// the failure keep their new values. A file that cannot be opened ends here too.
+				if (objFile != null)
+					objFile.Close();
 				return false;
 			}	
 				

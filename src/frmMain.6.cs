@@ -22,11 +22,12 @@ namespace CDEditor
 		/// </summary>
 		private void SaveFileDLP(string filename) 
 		{
+			BinaryWriter writer = null;
 			try
 			{
                     // File.Create replaces any existing file of that name; the second argument is
                     // the stream's buffer size in bytes.
-                    BinaryWriter writer = new BinaryWriter(File.Create(filename, 8));
+                    writer = new BinaryWriter(File.Create(filename, 8));
 
                     // The header is a fixed Int32, written as four little-endian bytes, followed
                     // by a one-byte version number.
@@ -335,7 +336,9 @@ namespace CDEditor
 			catch              
 			{
 				// Any exception in the method ends up here; currentFileDirty keeps its earlier
-				// value, so the layout stays marked as unsaved.
+				// value, so the layout stays marked as unsaved. The file is closed, not left locked.
+				if (writer != null)
+					writer.Close ();
 				MessageBox.Show (RM.GetString("UnableToSave"),RM.GetString("Error"),MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}
@@ -735,6 +738,7 @@ namespace CDEditor
 		{
 			frmChangeCartridge fccart_form = new frmChangeCartridge ();
 			fccart_form.ShowDialog ();
+			fccart_form.Dispose ();
 		}
 
 		/// <summary>

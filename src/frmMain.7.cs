@@ -35,6 +35,7 @@ namespace CDEditor
                 distFromCentre1 = trkBDistanceFromCentre.Value;
                 if (pBCurvedText1.Image != null)
                     pBCurvedText1.Image.Dispose();
+                pBCurvedText1.Image = null;
                 if ((curvedText1 == "") || (curvedText1 == null))
                     return;
             }
@@ -43,6 +44,7 @@ namespace CDEditor
                 distFromCentre2 = trkBDistanceFromCentre.Value;
                 if (pBCurvedText2.Image != null)
                     pBCurvedText2.Image.Dispose();
+                pBCurvedText2.Image = null;
                 if ((curvedText2 == "") || (curvedText2 == null))
                     return;
             }
@@ -51,6 +53,7 @@ namespace CDEditor
                 distFromCentre3 = trkBDistanceFromCentre.Value;
                 if (pBCurvedText3.Image != null)
                     pBCurvedText3.Image.Dispose();
+                pBCurvedText3.Image = null;
                 if ((curvedText3 == "") || (curvedText3 == null))
                     return;
             }
@@ -59,6 +62,7 @@ namespace CDEditor
                 distFromCentre4 = trkBDistanceFromCentre.Value;
                 if (pBCurvedText4.Image != null)
                     pBCurvedText4.Image.Dispose();
+                pBCurvedText4.Image = null;
                 if ((curvedText4 == "") || (curvedText4 == null))
                     return;
             }

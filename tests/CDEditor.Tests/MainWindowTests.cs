@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using CDEditor;
 using Xunit;
@@ -88,8 +89,6 @@ namespace CDEditor.Tests
             string layout = Path.Combine(folder, "label.dlp"), empty = Path.Combine(folder, "empty.dlp");
             using (MainWindow window = new MainWindow())
             {
-                MainWindow.AnswerFileDialog(empty);
-                window.Click("menuItemFileSaveAs_Click");
                 TypeText(window, 1, "Holiday photos 2026");
                 InsertImage(window, 2, Picture(120, 300));
                 EnterCurvedText(window, 3, "Around the disc");
@@ -112,16 +111,23 @@ namespace CDEditor.Tests
                 Assert.Equal(395, window.Get<int>("distFromCentre3"));
                 Assert.NotNull(window.Get<PictureBox>("pBCurvedText3").Image);
 
-                // A layout without them leaves no image or curved text of the one before.
+                // A layout whose sections are marked empty leaves no text, image or curved text of the one before.
+                using (BinaryWriter writer = new BinaryWriter(File.Create(empty)))
+                {
+                    writer.Write(DLP_File_Markers.DLP_File_ID);
+                    writer.Write(DLP_File_Markers.Settings);
+                    writer.Write(new byte[] { 5, 0, 1, 1, 1, 1, 13, 23, 32, 37, 42, 47, 67, 89, 147, 169, 233, 249 });
+                }
                 MainWindow.AnswerFileDialog(empty);
                 window.Click("menuItemFileOpen_Click");
+                Assert.Equal("", window.Get<TXTextControl.TextControl>("TXInput1").Text);
                 Assert.Null(window.Get<Image>("_image2"));
                 Assert.Null(window.Get<string>("curvedText3"));
             }
         }
 
         [Fact]
-        public void DamagedLayoutIsRefused()
+        public void DamagedOrLockedLayoutIsRefused()
         {
             string layout = Path.Combine(folder, "damaged.dlp");
             using (BinaryWriter writer = new BinaryWriter(File.Create(layout)))
@@ -132,7 +138,37 @@ namespace CDEditor.Tests
                 writer.Write((byte)99);
             }
             using (MainWindow window = new MainWindow())
+            {
                 Assert.False((bool)window.Call("OpenFileDLP", layout));
+                using (File.Open(layout, FileMode.Open, FileAccess.Read, FileShare.None))
+                    Assert.False((bool)window.Call("OpenFileDLP", layout));
+            }
+        }
+
+        [Fact]
+        public void EmptyCurvedTextKeepsNoDisposedPictureWhenTheDistanceMoves()
+        {
+            string layout = Path.Combine(folder, "empty-curve.dlp");
+            using (BinaryWriter writer = new BinaryWriter(File.Create(layout)))
+            {
+                writer.Write(DLP_File_Markers.DLP_File_ID);
+                writer.Write(DLP_File_Markers.Settings);
+                writer.Write(new byte[] { 5, 0, 2, 1, 1, 1, 13, 23, 32, 37, 42, 47, 67, 89, 139 });
+                writer.Write("");
+                MemoryStream font = new MemoryStream();
+                new BinaryFormatter().Serialize(font, new Font("DejaVu Sans", 26));
+                writer.Write((int)font.Length);
+                writer.Write(font.ToArray());
+                writer.Write(395);
+                writer.Write(new byte[] { 169, 233, 249 });
+            }
+            using (MainWindow window = new MainWindow())
+            {
+                Assert.True((bool)window.Call("OpenFileDLP", layout));
+                window.Call("area1Activate");
+                window.Click("trkBDistanceFromCentre_Scroll");
+                Assert.Null(window.Get<PictureBox>("pBCurvedText1").Image);
+            }
         }
 
         [Fact]
