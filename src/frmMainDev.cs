@@ -81,7 +81,7 @@ namespace CDEditor
 		private void Update_CDLayout_PA1()
 		{
 			// Create Graphics
-			TXInput1.CreateGraphics();
+			TXInput1.CreateGraphics().Dispose();
 			Graphics graph = Graphics.FromImage(PA1.Bmp);
 			graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 
@@ -106,7 +106,8 @@ namespace CDEditor
 				}
 				// A scale of 1.0 keeps one bitmap pixel per control pixel, and DrawImageUnscaled
 				// places the snapshot at the area's top-left corner.
-				graph.DrawImageUnscaled(GetBitmapFromControl(TXInput1, printFormAreas, float.Parse("1.0")), 0, 0);
+				using (Bitmap snapshot = GetBitmapFromControl(TXInput1, printFormAreas, float.Parse("1.0", System.Globalization.CultureInfo.InvariantCulture)))
+					graph.DrawImageUnscaled(snapshot, 0, 0);
 				if (originalLength > 0)
 				{
 					TXInput1.Select(originalPosition, originalLength);
@@ -131,6 +132,8 @@ namespace CDEditor
 				}
 			}
 
+			graph.Dispose();
+			Background.Dispose();
 			// The preview is drawn straight onto the group box surface, so it is lost whenever the
 			// box repaints until DrawCDLayout runs again.
 			Graphics CDLayout=gBCDLayout.CreateGraphics();
@@ -145,6 +148,7 @@ namespace CDEditor
 				new Rectangle((int)((gBCDLayout.Width - 944.0f*CDLayoutDisplayRatio)/2.0f + PA1.Left*CDLayoutDisplayRatio), (int)((gBCDLayout.Height - 944.0f*CDLayoutDisplayRatio)/2.0f + PA1.Top*CDLayoutDisplayRatio), 
 				(int)(PA1.Bmp.Width*CDLayoutDisplayRatio/1.0758874177634694), 
 				(int)(PA1.Bmp.Height*CDLayoutDisplayRatio)), new Rectangle(0,0,PA1.Bmp.Width, PA1.Bmp.Height), GraphicsUnit.Pixel);
+			CDLayout.Dispose();
 		}
 
 		/// <summary>
@@ -154,7 +158,7 @@ namespace CDEditor
 		private void Update_CDLayout_PA2()
 		{
 			// Create Graphics
-			TXInput2.CreateGraphics();
+			TXInput2.CreateGraphics().Dispose();
 			Graphics graph = Graphics.FromImage(PA2.Bmp);
 			graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 
@@ -173,7 +177,8 @@ namespace CDEditor
 				{
 					TXInput2.Select(0, 0);
 				}
-				graph.DrawImageUnscaled(GetBitmapFromControl(TXInput2, printFormAreas, float.Parse("1.0")), 0, 0);
+				using (Bitmap snapshot = GetBitmapFromControl(TXInput2, printFormAreas, float.Parse("1.0", System.Globalization.CultureInfo.InvariantCulture)))
+					graph.DrawImageUnscaled(snapshot, 0, 0);
 				if (len > 0)
 				{
 					TXInput2.Select(orig, len);
@@ -196,6 +201,8 @@ namespace CDEditor
 				}
 			}
 
+			graph.Dispose();
+			Background.Dispose();
 			Graphics CDLayout=gBCDLayout.CreateGraphics();
 			// With a ratio of 0.5 and a 300-pixel-high bitmap, the preview height is 300 × 0.5 /
 			// 1.0759 ≈ 139, while the width is simply halved.
@@ -206,6 +213,7 @@ namespace CDEditor
 				(int)(PA2.Bmp.Width*CDLayoutDisplayRatio), 
 				(int)(PA2.Bmp.Height*CDLayoutDisplayRatio/1.0758874177634694)), 
 				new Rectangle(0,0,PA2.Bmp.Width, PA2.Bmp.Height), GraphicsUnit.Pixel);
+			CDLayout.Dispose();
 		}
 
 		/// <summary>
@@ -215,7 +223,7 @@ namespace CDEditor
 		private void Update_CDLayout_PA3()
 		{
 			// Create Graphics
-			TXInput3.CreateGraphics();
+			TXInput3.CreateGraphics().Dispose();
 
 			Graphics graph = Graphics.FromImage(PA3.Bmp);
 			graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
@@ -234,7 +242,8 @@ namespace CDEditor
 				{
 					TXInput3.Select(0, 0);
 				}
-				graph.DrawImageUnscaled(GetBitmapFromControl(TXInput3, printFormAreas, float.Parse("1.0")), 0, 0);
+				using (Bitmap snapshot = GetBitmapFromControl(TXInput3, printFormAreas, float.Parse("1.0", System.Globalization.CultureInfo.InvariantCulture)))
+					graph.DrawImageUnscaled(snapshot, 0, 0);
 				if (len > 0)
 				{
 					TXInput3.Select(original, len);
@@ -257,6 +266,8 @@ namespace CDEditor
 				}
 			}
 
+			graph.Dispose();
+			Background.Dispose();
 			Graphics CDLayout=gBCDLayout.CreateGraphics();
 			CDLayout.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 			CDLayout.DrawImage(PA3.Bmp, 
@@ -265,6 +276,7 @@ namespace CDEditor
 				(int)(PA3.Bmp.Width*CDLayoutDisplayRatio/1.0758874177634694), 
 				(int)(PA3.Bmp.Height*CDLayoutDisplayRatio)), 
 				new Rectangle(0,0,PA3.Bmp.Width, PA3.Bmp.Height), GraphicsUnit.Pixel);
+			CDLayout.Dispose();
 		}
 
 		/// <summary>
@@ -273,7 +285,7 @@ namespace CDEditor
 		private void Update_CDLayout_PA4()
 		{
 			// Create Graphics
-			TXInput4.CreateGraphics();
+			TXInput4.CreateGraphics().Dispose();
 			Graphics graph = Graphics.FromImage(PA4.Bmp);
 			graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 
@@ -291,7 +303,8 @@ namespace CDEditor
 				{
 					TXInput4.Select(0, 0);
 				}
-				graph.DrawImageUnscaled(GetBitmapFromControl(TXInput4, printFormAreas, float.Parse("1.0")), 0, 0);
+				using (Bitmap snapshot = GetBitmapFromControl(TXInput4, printFormAreas, float.Parse("1.0", System.Globalization.CultureInfo.InvariantCulture)))
+					graph.DrawImageUnscaled(snapshot, 0, 0);
 				if (len > 0)
 				{
 					TXInput4.Select(original, len);
@@ -314,6 +327,8 @@ namespace CDEditor
 				}
 			}
 
+			graph.Dispose();
+			Background.Dispose();
 			Graphics CDLayout=gBCDLayout.CreateGraphics();
 			CDLayout.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 			CDLayout.DrawImage(PA4.Bmp, 
@@ -322,6 +337,7 @@ namespace CDEditor
 				(int)(PA4.Bmp.Width*CDLayoutDisplayRatio), 
 				(int)(PA4.Bmp.Height*CDLayoutDisplayRatio/1.0758874177634694)), 
 				new Rectangle(0,0,PA4.Bmp.Width, PA4.Bmp.Height), GraphicsUnit.Pixel);
+			CDLayout.Dispose();
 		}
 
 		#region Image functions
@@ -723,6 +739,9 @@ namespace CDEditor
 				}
 			}
 			CDLayout.Dispose();
+			graph.Dispose();
+			background.Dispose();
+			LayoutOutline.Dispose();
 		}
 
 		/// <summary>
@@ -779,8 +798,8 @@ namespace CDEditor
 						Convert.ToInt16(tBTon2.Text), Convert.ToInt16(tBToff2.Text),
 						Convert.ToInt16(tBTon3.Text), Convert.ToInt16(tBToff3.Text),
 						Convert.ToInt16(tbStartPosOffset.Text), Convert.ToInt16(tbRestTime.Text), printIntensity, repeatPrint);
-					prnt.Dispose();
 				}
+				prnt.Dispose();
 			}
 		}
 
@@ -791,6 +810,7 @@ namespace CDEditor
 		{
 			frmTestSensors testSensors = new frmTestSensors();
 			testSensors.ShowDialog();
+			testSensors.Dispose();
 		}
 
 		/// <summary>

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using CDEditor;
 using Xunit;
@@ -110,8 +112,23 @@ namespace CDEditor.Tests
                 window.Get<GroupBox>("gBCDLayout").Refresh();
                 Application.DoEvents();
 
-                Assert.InRange(DarkPixels(window, 3), 100, 1600);
+                int dark = DarkPixels(window, 3);
+                Assert.InRange(dark, 100, 1600);
                 Assert.Equal(0, DarkPixels(window, 1));
+
+                // A culture that writes decimals with a comma shows the same preview.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    window.Get<GroupBox>("gBCDLayout").Refresh();
+                    Application.DoEvents();
+                    Assert.Equal(dark, DarkPixels(window, 3));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
         }
 
