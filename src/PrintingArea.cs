@@ -90,31 +90,31 @@ namespace CDEditor
             switch (area)
             {
                 case AREA.Top:
-                    Width = 529;
-                    Height = 192;
-                    Left = 226;
-                    Top = 96;
+                    Width = (short)TopArea.Width;
+                    Height = (short)TopArea.Height;
+                    Left = (short)TopArea.Left;
+                    Top = (short)TopArea.Top;
                     break;
 
                 case AREA.Bottom:
-                    Width = 529;
-                    Height = 192;
-                    Left = 226;
-                    Top = 656;
+                    Width = (short)BottomArea.Width;
+                    Height = (short)BottomArea.Height;
+                    Left = (short)BottomArea.Left;
+                    Top = (short)BottomArea.Top;
                     break;
 
                 case AREA.Right:
-                    Width = 192;
-                    Height = 378;
-                    Left = 656;
-                    Top = 296;
+                    Width = (short)RightArea.Width;
+                    Height = (short)RightArea.Height;
+                    Left = (short)RightArea.Left;
+                    Top = (short)RightArea.Top;
                     break;
 
                 case AREA.Left:
-                    Width = 192;
-                    Height = 378;
-                    Left = 96;
-                    Top = 296;
+                    Width = (short)LeftArea.Width;
+                    Height = (short)LeftArea.Height;
+                    Left = (short)LeftArea.Left;
+                    Top = (short)LeftArea.Top;
                     break;
             }
             // Bmp is created only after the switch, so its size comes from the values just chosen.
@@ -128,21 +128,21 @@ namespace CDEditor
         /// </summary>
         public Bitmap RotateImage(short angle)
         {
-            Bitmap rpressingSrc = (Bitmap)Bmp.Clone();
+            Bitmap processingSrc = (Bitmap)Bmp.Clone();
 
             switch (angle)
             {
                 case 90:
-                    rpressingSrc.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                    processingSrc.RotateFlip(RotateFlipType.Rotate90FlipNone);
                     break;
                 case 180:
-                    rpressingSrc.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                    processingSrc.RotateFlip(RotateFlipType.Rotate180FlipNone);
                     break;
                 case 270:
-                    rpressingSrc.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                    processingSrc.RotateFlip(RotateFlipType.Rotate270FlipNone);
                     break;
             }
-            return rpressingSrc;
+            return processingSrc;
         }
         /// <summary>
         /// Clone converts to 1 bit per pixel through GDI+, using the stored Width and Height rather
@@ -151,12 +151,12 @@ namespace CDEditor
         public Bitmap RasterBnW()
         {
             PixelFormat format = PixelFormat.Format1bppIndexed;
-            Bitmap rpressingSrc;
+            Bitmap processingSrc;
             Rectangle rect = new Rectangle(0, 0, Width, Height);
 
-            rpressingSrc = Bmp.Clone(rect, format);
+            processingSrc = Bmp.Clone(rect, format);
 
-            return rpressingSrc;
+            return processingSrc;
         }
 
         #region ProportionCorrectionsH
@@ -167,13 +167,13 @@ namespace CDEditor
         static Bitmap StretchH_Correction_Bitmap(Bitmap original_Bitmap)
         {
             //stretch horizontal
-            Bitmap tempimr_1 = new Bitmap((int)(original_Bitmap.Width * 1.0758874177634694), original_Bitmap.Height);
-            Graphics og = Graphics.FromImage(tempimr_1);
-            og.InterpolationMode = InterpolationMode.High;
-            og.DrawImage(original_Bitmap, 0, 0, tempimr_1.Width, tempimr_1.Height);
-            og.Dispose();
+            Bitmap stretchedBitmap = new Bitmap((int)(original_Bitmap.Width * PrintHead.hdots_per_pixels), original_Bitmap.Height);
+            Graphics graphics = Graphics.FromImage(stretchedBitmap);
+            graphics.InterpolationMode = InterpolationMode.High;
+            graphics.DrawImage(original_Bitmap, 0, 0, stretchedBitmap.Width, stretchedBitmap.Height);
+            graphics.Dispose();
 
-            return tempimr_1;
+            return stretchedBitmap;
         }
 
         /// <summary>
@@ -182,13 +182,13 @@ namespace CDEditor
         static Bitmap StretchV_Correction_Bitmap(Bitmap original_Bitmap)
         {
             //stretch vertical
-            Bitmap tempimrB = new Bitmap(original_Bitmap.Width, (int)(original_Bitmap.Height * 1.0758874177634694));
-            Graphics ogB = Graphics.FromImage(tempimrB);
-            ogB.InterpolationMode = InterpolationMode.High;
-            ogB.DrawImage(original_Bitmap, 0, 0, tempimrB.Width, tempimrB.Height);
-            ogB.Dispose();
+            Bitmap stretchedBitmap = new Bitmap(original_Bitmap.Width, (int)(original_Bitmap.Height * PrintHead.hdots_per_pixels));
+            Graphics graphics = Graphics.FromImage(stretchedBitmap);
+            graphics.InterpolationMode = InterpolationMode.High;
+            graphics.DrawImage(original_Bitmap, 0, 0, stretchedBitmap.Width, stretchedBitmap.Height);
+            graphics.Dispose();
 
-            return tempimrB;
+            return stretchedBitmap;
         }
         #endregion
 
@@ -204,23 +204,23 @@ namespace CDEditor
 
             // These turns leave every band 192 pixels tall: Top and Bottom stay 529 wide, while
             // Left and Right become 378 wide by 192 tall.
-            Bitmap rpressingSrc = (Bitmap) Bmp.Clone();
+            Bitmap processingSrc = (Bitmap) Bmp.Clone();
             switch (Area)
             {
                 case AREA.Top:
-                    rpressingSrc.RotateFlip(RotateFlipType.RotateNoneFlipY);
+                    processingSrc.RotateFlip(RotateFlipType.RotateNoneFlipY);
                     break;
 
                 case AREA.Right:
-                    rpressingSrc.RotateFlip(RotateFlipType.Rotate270FlipY);
+                    processingSrc.RotateFlip(RotateFlipType.Rotate270FlipY);
                     break;
 
                 case AREA.Bottom:
-                    rpressingSrc.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                    processingSrc.RotateFlip(RotateFlipType.RotateNoneFlipX);
                     break;
 
                 case AREA.Left:
-                    rpressingSrc.RotateFlip(RotateFlipType.Rotate90FlipY);
+                    processingSrc.RotateFlip(RotateFlipType.Rotate90FlipY);
                     break;
             }
 
@@ -230,16 +230,16 @@ namespace CDEditor
 
             // Mirroring makes the first scan start at the far end, so the x it stops at counts the
             // blank columns at that end.
-            rpressingSrc.RotateFlip(RotateFlipType.RotateNoneFlipX);
+            processingSrc.RotateFlip(RotateFlipType.RotateNoneFlipX);
 
-            for (x = 0; x < rpressingSrc.PhysicalDimension.Width; x++)
+            for (x = 0; x < processingSrc.PhysicalDimension.Width; x++)
             {
-                for (y = 0; y < rpressingSrc.PhysicalDimension.Height; y += 8)
+                for (y = 0; y < processingSrc.PhysicalDimension.Height; y += 8)
                 {
                     Pixels8 = 0;
                     for (r = 0; r < 8; r++)
                     {
-                        Color pixeltempcol = rpressingSrc.GetPixel(x, y + r);
+                        Color pixeltempcol = processingSrc.GetPixel(x, y + r);
                         int pixeltempint = pixeltempcol.ToArgb();
                         // A pixel counts as ink when its luma is 196 or less, so light greys print
                         // as blank.
@@ -266,11 +266,11 @@ namespace CDEditor
             // cnt reaches width times height over 8 only when every byte was scanned and the last
             // was empty, so this detects a band with no ink at all; for 529 by 192 that is 12696
             // bytes.
-            if (cnt == rpressingSrc.PhysicalDimension.Width * rpressingSrc.PhysicalDimension.Height / 8f && Pixels8 == 0)
+            if (cnt == processingSrc.PhysicalDimension.Width * processingSrc.PhysicalDimension.Height / 8f && Pixels8 == 0)
             {
                 position = -1; // Array position
 
-                rpressingSrc.Dispose();
+                processingSrc.Dispose();
 
                 rPrintStrip_Final = null;
                 numbytes = 0; // Array Length
@@ -278,27 +278,27 @@ namespace CDEditor
                 return;
             }
 
-            rpressingSrc.RotateFlip(RotateFlipType.RotateNoneFlipX);
+            processingSrc.RotateFlip(RotateFlipType.RotateNoneFlipX);
             // Bytes the blank far-end columns would have used: 19 blank columns at 24 bytes each
             // give 456.
-            int CBefore = (int)(x * rpressingSrc.PhysicalDimension.Height / 8f);
+            int CBefore = (int)(x * processingSrc.PhysicalDimension.Height / 8f);
 
             // Packing stops before the blank far-end columns: with width 529 and 19 blank columns,
             // packing ends before column 510.
-            short printwidth = (short)(rpressingSrc.PhysicalDimension.Width - x);
+            short printwidth = (short)(processingSrc.PhysicalDimension.Width - x);
 
             Pixels8 = 0;
             cnt = 0;
             found = false;
 
-            for (x = 0; x < rpressingSrc.PhysicalDimension.Width; x++)
+            for (x = 0; x < processingSrc.PhysicalDimension.Width; x++)
             {
-                for (y = 0; y < rpressingSrc.PhysicalDimension.Height; y += 8)
+                for (y = 0; y < processingSrc.PhysicalDimension.Height; y += 8)
                 {
                     Pixels8 = 0;
                     for (r = 0; r < 8; r++)
                     {
-                        Color pixeltempcol = rpressingSrc.GetPixel(x, y + r);
+                        Color pixeltempcol = processingSrc.GetPixel(x, y + r);
                         int pixeltempint = pixeltempcol.ToArgb();
                         if (GreyScale_8bits(pixeltempint) <= 196)
                         {
@@ -320,7 +320,7 @@ namespace CDEditor
 
             // After flipping back, the same scan counts the blank columns at the start; 10 blank
             // columns give 240 bytes.
-            int CAfter = (int)(x * rpressingSrc.PhysicalDimension.Height / 8f);
+            int CAfter = (int)(x * processingSrc.PhysicalDimension.Height / 8f);
 
             // The start position is twice the number of leading blank columns, so 10 blank columns
             // give 20.
@@ -328,7 +328,7 @@ namespace CDEditor
             // Packed data plus 240 leading and 1200 trailing zero bytes. With 10 and 19 blank
             // columns: 12696 - 456 - 240 + 1440 = 13440, which is 240 + 500 columns times 24 +
             // 1200.
-            numbytes = (uint)(Convert.ToUInt32((rpressingSrc.PhysicalDimension.Width * rpressingSrc.PhysicalDimension.Height/8f - CBefore - CAfter)) + 1200 + 240);
+            numbytes = (uint)(Convert.ToUInt32((processingSrc.PhysicalDimension.Width * processingSrc.PhysicalDimension.Height/8f - CBefore - CAfter)) + 1200 + 240);
 
             rPrintStrip = new byte[numbytes];
 
@@ -341,12 +341,12 @@ namespace CDEditor
             // Packs each kept column as 24 bytes in the same bit order the scans used.
             for (; x < printwidth; x++)
             {
-                for (y = 0; y < rpressingSrc.PhysicalDimension.Height; y += 8)
+                for (y = 0; y < processingSrc.PhysicalDimension.Height; y += 8)
                 {
                     Pixels8 = 0;
                     for (r = 0; r < 8; r++)
                     {
-                        Color pixeltempcol = rpressingSrc.GetPixel(x, y + r);
+                        Color pixeltempcol = processingSrc.GetPixel(x, y + r);
                         int pixeltempint = pixeltempcol.ToArgb();
                         if (GreyScale_8bits(pixeltempint) <= 196)
                         {
@@ -404,7 +404,7 @@ namespace CDEditor
                     rPrintStrip_Final[cnt++] = 255;
                 }
             }
-            rpressingSrc.Dispose();
+            processingSrc.Dispose();
         }
 
         /*Set/Read 1 bit array*/
@@ -414,16 +414,16 @@ namespace CDEditor
             // x 1 and y 0 the bit index is 383, so byte 47, bit 7, which is mask 1.
             int pos = (191 - y + 192 * x) / 8;
             byte bit = (byte)((191 - y + 192 * x) % 8);
-            byte forloadB = rPrintStrip[pos];
+            byte stripByte = rPrintStrip[pos];
             if (onoff == 1)
             {
-                forloadB |= (byte)(1 << (7 - bit));
+                stripByte |= (byte)(1 << (7 - bit));
             }
             else
             {
-                forloadB &= (byte)~(1 << (7 - bit));
+                stripByte &= (byte)~(1 << (7 - bit));
             }
-            rPrintStrip[pos] = forloadB;
+            rPrintStrip[pos] = stripByte;
         }
 
         static bool Read_Pixel(byte[] rPrintStrip, int x, int y)
@@ -432,8 +432,8 @@ namespace CDEditor
             // stored.
             int pos = (191 - y + 192 * x) / 8;
             byte bit = (byte)((191 - y + 192 * x) % 8);
-            byte forloadB = rPrintStrip[pos];
-            if (((forloadB >> (7 - bit)) & 1) == 1)
+            byte stripByte = rPrintStrip[pos];
+            if (((stripByte >> (7 - bit)) & 1) == 1)
             {
                 return true;
             }
@@ -446,11 +446,10 @@ namespace CDEditor
         /// </summary>
         static byte GreyScale_8bits(int argb)
         {
-            byte a = (byte)((argb & 0xff0000) >> 16);
-            byte b = (byte)((argb & 0xff00) >> 8);
-            byte c = (byte)((argb & 0xff));
-            byte fb = (byte)(0.299 * a + 0.587 * b + 0.114 * c);
-            return fb;
+            byte red = (byte)((argb & 0xff0000) >> 16);
+            byte green = (byte)((argb & 0xff00) >> 8);
+            byte blue = (byte)((argb & 0xff));
+            return (byte)(0.299 * red + 0.587 * green + 0.114 * blue);
         }
 
         /// <summary>

@@ -190,7 +190,7 @@ namespace CDEditor
             }
             // Writes the one-byte print intensity to EEPROM address 0x3b before any area is
             // printed, so every area in this run uses the same intensity.
-            int startAddress = 0x3b;
+            int startAddress = (int)EEprom_Address.PrintCategory;
             int numBytes = 1;
             byte[] buffer4 = new byte[] { printIntensity };
             bool flag5 = WriteEEpromData_Routine((byte) startAddress, (byte) numBytes, buffer4, out messageString);
@@ -354,19 +354,19 @@ namespace CDEditor
                     switch (blockToPrintNext)
                     {
                         case 0:
-                            flag7 = Print_Routine(pcIoWBuffer1, AreaEditMode.Text, nLen, (short) (0x44a + startpos + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag7 = Print_Routine(pcIoWBuffer1, AreaEditMode.Text, nLen, (short) ((int)LargePrintingArea.StartPosition_Fixed + startpos + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
 
                         case 1:
-                            flag7 = Print_Routine(buffer, AreaEditMode.Text, num2, (short) (0x4ea + num6 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag7 = Print_Routine(buffer, AreaEditMode.Text, num2, (short) ((int)SmallPrintingArea.StartPosition_Fixed + num6 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
 
                         case 2:
-                            flag7 = Print_Routine(buffer2, AreaEditMode.Text, num3, (short) (0x44a + num7 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag7 = Print_Routine(buffer2, AreaEditMode.Text, num3, (short) ((int)LargePrintingArea.StartPosition_Fixed + num7 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
 
                         case 3:
-                            flag7 = Print_Routine(buffer3, AreaEditMode.Text, num4, (short) (0x4ea + num8 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag7 = Print_Routine(buffer3, AreaEditMode.Text, num4, (short) ((int)SmallPrintingArea.StartPosition_Fixed + num8 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
                     }
                     // Clearing the pending flag makes the next pass skip this area and rotate on
@@ -525,7 +525,7 @@ namespace CDEditor
                 return;
             }
             // Same EEPROM intensity write as the file-based flow: one byte at address 0x3b.
-            int startAddress = 0x3b;
+            int startAddress = (int)EEprom_Address.PrintCategory;
             int numBytes = 1;
             byte[] buffer5 = new byte[] { printIntensity };
             bool flag5 = WriteEEpromData_Routine((byte) startAddress, (byte) numBytes, buffer5, out messageString);
@@ -662,19 +662,19 @@ namespace CDEditor
                             // Each area has its own image, length and base position; the print
                             // mode is always Text, so Print_Routine runs all repeatPrint + 1
                             // passes.
-                            flag7 = Print_Routine(buffer, AreaEditMode.Text, nLen, (short) (0x44a + startpos + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag7 = Print_Routine(buffer, AreaEditMode.Text, nLen, (short) ((int)LargePrintingArea.StartPosition_Fixed + startpos + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
 
                         case 1:
-                            flag7 = Print_Routine(buffer2, AreaEditMode.Text, num2, (short) (0x4ea + num6 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag7 = Print_Routine(buffer2, AreaEditMode.Text, num2, (short) ((int)SmallPrintingArea.StartPosition_Fixed + num6 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
 
                         case 2:
-                            flag7 = Print_Routine(buffer3, AreaEditMode.Text, num3, (short) (0x44a + num7 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag7 = Print_Routine(buffer3, AreaEditMode.Text, num3, (short) ((int)LargePrintingArea.StartPosition_Fixed + num7 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
 
                         case 3:
-                            flag7 = Print_Routine(buffer4, AreaEditMode.Text, num4, (short) (0x4ea + num8 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag7 = Print_Routine(buffer4, AreaEditMode.Text, num4, (short) ((int)SmallPrintingArea.StartPosition_Fixed + num8 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
                     }
                     // Success marks the area as done; the next loop pass then finds the next
@@ -871,7 +871,7 @@ namespace CDEditor
             }
             // Writes the one intensity byte to EEPROM address 59 (0x3b) before any area is
             // printed.
-            if (!USBComms.WriteEEpromData_Routine((byte) 59, (byte) 1, new byte[1]
+            if (!USBComms.WriteEEpromData_Routine((byte)EEprom_Address.PrintCategory, (byte) 1, new byte[1]
       {
         printIntensity
       }, out messageString))
@@ -994,16 +994,16 @@ namespace CDEditor
                             // area's own offset from RawData plus the global startPosOffset. For
                             // area 1 with startpos2 = 10 and startPosOffset = 5: 1258 + 10 + 5 =
                             // 1273.
-                            flag2 = USBComms.Print_Routine(buffer, PA1.PrintAreaType, nLen1, (short)(0x44a + startpos1 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag2 = USBComms.Print_Routine(buffer, PA1.PrintAreaType, nLen1, (short) ((int)LargePrintingArea.StartPosition_Fixed + startpos1 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
                         case 1:
-                            flag2 = USBComms.Print_Routine(buffer2, PA2.PrintAreaType, nLen2, (short)(0x4ea + startpos2 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag2 = USBComms.Print_Routine(buffer2, PA2.PrintAreaType, nLen2, (short) ((int)SmallPrintingArea.StartPosition_Fixed + startpos2 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
                         case 2:
-                            flag2 = USBComms.Print_Routine(buffer3, PA3.PrintAreaType, nLen3, (short)(0x44a + startpos3 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag2 = USBComms.Print_Routine(buffer3, PA3.PrintAreaType, nLen3, (short) ((int)LargePrintingArea.StartPosition_Fixed + startpos3 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
                         case 3:
-                            flag2 = USBComms.Print_Routine(buffer4, PA4.PrintAreaType, nLen4, (short)(0x4ea + startpos4 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
+                            flag2 = USBComms.Print_Routine(buffer4, PA4.PrintAreaType, nLen4, (short) ((int)SmallPrintingArea.StartPosition_Fixed + startpos4 + startPosOffset), Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime, repeatPrint, ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, out messageString);
                             break;
                     }
                     if (flag2)
@@ -3350,7 +3350,7 @@ namespace CDEditor
             sbyte num2;
             // Steps are 0x9c (156) per area of difference. From 0 to 2 gives 312 = 0x138, sent as
             // 0x38, 0x01; from 1 to 4 gives 468 = 0x1d4, sent as 0xd4, 0x01.
-            short num3 = (short)((toBlock - fromBlock) * 0x9c);
+            short num3 = (short)((toBlock - fromBlock) * PrintHead.Rotate90degSteps);
             buffer = new byte[] { 0x1b, 0x54, 0, (byte)(num3 & 0xff), (byte)((num3 & 0xff00) >> 8) };
             return USBComms.WriteUSB(USBComms.szEP3out, buffer, nLen);
         }

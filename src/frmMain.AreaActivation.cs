@@ -25,19 +25,19 @@ namespace CDEditor
 		/// </summary>
 		private void gBInput1_Layout(object sender, System.Windows.Forms.LayoutEventArgs e)
 		{
-			pBImage1.Location = new System.Drawing.Point(9,37);
+			pBImage1.Location = new System.Drawing.Point((int)Image1Properties.Left, (int)Image1Properties.Top);
 			pBImage1.Size = new System.Drawing.Size(531,194);
-			pBCurvedText1.Location = new System.Drawing.Point(9,37);
+			pBCurvedText1.Location = new System.Drawing.Point((int)CurvedText1Properties.Left, (int)CurvedText1Properties.Top);
 			pBCurvedText1.Size = new System.Drawing.Size(531,194);
 
 			// The text toolbar is placed first because the image and curved text toolbars copy its
 			// Location on the next lines; swapping the order would copy the old position.
-			tBTextEdit1.Left = 285;
-			tBTextEdit1.Top = 10;
+			tBTextEdit1.Left = (int)tBTextEdit1Properties.Left;
+			tBTextEdit1.Top = (int)tBTextEdit1Properties.Top;
 			tBImageEdit1.Location = tBTextEdit1.Location;
 			tBCurvedTextEdit1.Location = tBTextEdit1.Location;
 			
-			tBTextEdit1.Height = 24;
+			tBTextEdit1.Height = (int)tBTextEdit1Properties.Height;
 			tBImageEdit1.Height = tBCurvedTextEdit1.Height = 24;
 
 			// This is computed after the image toolbar has taken its location. It uses that
@@ -48,9 +48,9 @@ namespace CDEditor
 
 			// The switch toolbar sits at x 405 in the wide areas, to the right of the edit toolbar
 			// that starts at x 285.
-			tBSwitchInput1.Left = 405;
-			tBSwitchInput1.Top = 10;
-			tBSwitchInput1.Height = 24;
+			tBSwitchInput1.Left = (int)tBSwitchInput1Properties.Left;
+			tBSwitchInput1.Top = (int)tBSwitchInput1Properties.Top;
+			tBSwitchInput1.Height = (int)tBSwitchInput1Properties.Height;
 
 		}
 
@@ -60,17 +60,17 @@ namespace CDEditor
 		/// </summary>
 		private void gBInput2_Layout(object sender, System.Windows.Forms.LayoutEventArgs e)
 		{
-			pBImage2.Location = new System.Drawing.Point(9,38);
+			pBImage2.Location = new System.Drawing.Point((int)Image2Properties.Left, (int)Image2Properties.Top);
 			pBImage2.Size = new System.Drawing.Size(194,380);
-			pBCurvedText2.Location = new System.Drawing.Point(9,38);
+			pBCurvedText2.Location = new System.Drawing.Point((int)CurvedText2Properties.Left, (int)CurvedText2Properties.Top);
 			pBCurvedText2.Size = new System.Drawing.Size(194,380);
 
-			tBTextEdit2.Left = 11;
-			tBTextEdit2.Top = 13;
+			tBTextEdit2.Left = (int)tBTextEdit2Properties.Left;
+			tBTextEdit2.Top = (int)tBTextEdit2Properties.Top;
 			tBImageEdit2.Location = tBTextEdit2.Location;
 			tBCurvedTextEdit2.Location = tBTextEdit2.Location;
 
-			tBTextEdit2.Height = 24;
+			tBTextEdit2.Height = (int)tBTextEdit2Properties.Height;
 			tBImageEdit2.Height = tBCurvedTextEdit2.Height = 24;
 
 			btnOriginalImage2.Left = tBImageEdit2.Left + tBImageEdit2.Width;
@@ -78,9 +78,9 @@ namespace CDEditor
 
 			// In the tall areas the switch toolbar goes at x 131, on the same row as the edit
 			// toolbars at x 11.
-			tBSwitchInput2.Left = 131;
-			tBSwitchInput2.Top = 13;
-			tBSwitchInput2.Height = 24;
+			tBSwitchInput2.Left = (int)tBSwitchInput2Properties.Left;
+			tBSwitchInput2.Top = (int)tBSwitchInput2Properties.Top;
+			tBSwitchInput2.Height = (int)tBSwitchInput2Properties.Height;
 			
 		}
 
@@ -89,25 +89,25 @@ namespace CDEditor
 		/// </summary>
 		private void gBInput3_Layout(object sender, System.Windows.Forms.LayoutEventArgs e)
 		{
-			pBImage3.Location = new System.Drawing.Point(9,37);
+			pBImage3.Location = new System.Drawing.Point((int)Image3Properties.Left, (int)Image3Properties.Top);
 			pBImage3.Size = new System.Drawing.Size(531,194);
-			pBCurvedText3.Location = new System.Drawing.Point(9,37);
+			pBCurvedText3.Location = new System.Drawing.Point((int)CurvedText3Properties.Left, (int)CurvedText3Properties.Top);
 			pBCurvedText3.Size = new System.Drawing.Size(531,194);
 
-			tBTextEdit3.Left = 285;
-			tBTextEdit3.Top = 10;
+			tBTextEdit3.Left = (int)tBTextEdit3Properties.Left;
+			tBTextEdit3.Top = (int)tBTextEdit3Properties.Top;
 			tBImageEdit3.Location = tBTextEdit3.Location;
 			tBCurvedTextEdit3.Location = tBTextEdit3.Location;
 
-			tBTextEdit3.Height = 24;
+			tBTextEdit3.Height = (int)tBTextEdit3Properties.Height;
 			tBImageEdit3.Height = tBCurvedTextEdit3.Height = 24;
 
 			btnOriginalImage3.Left = tBImageEdit3.Left + tBImageEdit3.Width;
 			btnOriginalImage3.Top = tBImageEdit3.Top + 2;
 
-			tBSwitchInput3.Left = 405;
-			tBSwitchInput3.Top = 10;
-			tBSwitchInput3.Height = 24;
+			tBSwitchInput3.Left = (int)tBSwitchInput3Properties.Left;
+			tBSwitchInput3.Top = (int)tBSwitchInput3Properties.Top;
+			tBSwitchInput3.Height = (int)tBSwitchInput3Properties.Height;
 		}
 
 		/// <summary>
@@ -115,25 +115,25 @@ namespace CDEditor
 		/// </summary>
 		private void gBInput4_Layout(object sender, System.Windows.Forms.LayoutEventArgs e)
 		{
-			pBImage4.Location = new System.Drawing.Point(9,38);
+			pBImage4.Location = new System.Drawing.Point((int)Image4Properties.Left, (int)Image4Properties.Top);
 			pBImage4.Size = new System.Drawing.Size(194,380);
-			pBCurvedText4.Location = new System.Drawing.Point(9,38);
+			pBCurvedText4.Location = new System.Drawing.Point((int)CurvedText4Properties.Left, (int)CurvedText4Properties.Top);
 			pBCurvedText4.Size = new System.Drawing.Size(194,380);
 
-			tBTextEdit4.Left = 11;
-			tBTextEdit4.Top = 13;
+			tBTextEdit4.Left = (int)tBTextEdit4Properties.Left;
+			tBTextEdit4.Top = (int)tBTextEdit4Properties.Top;
 			tBImageEdit4.Location = tBTextEdit4.Location;
 			tBCurvedTextEdit4.Location = tBTextEdit4.Location;
 
-			tBTextEdit4.Height = 24;
+			tBTextEdit4.Height = (int)tBTextEdit4Properties.Height;
 			tBImageEdit4.Height = tBCurvedTextEdit4.Height = 24;
 
 			btnOriginalImage4.Left = tBImageEdit4.Left + tBImageEdit4.Width;
 			btnOriginalImage4.Top = tBImageEdit4.Top + 2;
 
-			tBSwitchInput4.Left = 131;
-			tBSwitchInput4.Top = 13;
-			tBSwitchInput4.Height = 24;
+			tBSwitchInput4.Left = (int)tBSwitchInput4Properties.Left;
+			tBSwitchInput4.Top = (int)tBSwitchInput4Properties.Top;
+			tBSwitchInput4.Height = (int)tBSwitchInput4Properties.Height;
 		}
 
 		/// <summary>

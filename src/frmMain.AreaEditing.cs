@@ -221,30 +221,30 @@ namespace CDEditor
 		/// </summary>
 		private void gBCDLayout_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			left1 = (int)((gBCDLayout.Width - 944f * CDLayoutDisplayRatio) / 2 + PA1.Left * CDLayoutDisplayRatio);
+			left1 = (int)((gBCDLayout.Width - (float)CDLayout.OuterD * CDLayoutDisplayRatio) / 2 + PA1.Left * CDLayoutDisplayRatio);
 			// Areas 1 and 3 divide their scaled width by 1.0758874177634694 and areas 2 and 4
 			// their scaled height; the other extent is the bitmap size times the ratio alone.
-			right1 = left1 + (int)(PA1.Bmp.Width * CDLayoutDisplayRatio/1.0758874177634694);
-			top1 = (int)((gBCDLayout.Height - 944f * CDLayoutDisplayRatio) / 2 + PA1.Top * CDLayoutDisplayRatio);
+			right1 = left1 + (int)(PA1.Bmp.Width * CDLayoutDisplayRatio / PrintHead.hdots_per_pixels);
+			top1 = (int)((gBCDLayout.Height - (float)CDLayout.OuterD * CDLayoutDisplayRatio) / 2 + PA1.Top * CDLayoutDisplayRatio);
 			bottom1 = top1 + (int)(PA1.Bmp.Height * CDLayoutDisplayRatio);
 			
-			left2 = (int)((gBCDLayout.Width - 944f * CDLayoutDisplayRatio) / 2 + PA2.Left * CDLayoutDisplayRatio);
+			left2 = (int)((gBCDLayout.Width - (float)CDLayout.OuterD * CDLayoutDisplayRatio) / 2 + PA2.Left * CDLayoutDisplayRatio);
 			right2 = left2 + (int)(PA2.Bmp.Width * CDLayoutDisplayRatio);
-			top2 = (int)((gBCDLayout.Height - 944f * CDLayoutDisplayRatio) / 2 + PA2.Top * CDLayoutDisplayRatio);
-			bottom2 = top2 + (int)(PA2.Bmp.Height * CDLayoutDisplayRatio/1.0758874177634694);
+			top2 = (int)((gBCDLayout.Height - (float)CDLayout.OuterD * CDLayoutDisplayRatio) / 2 + PA2.Top * CDLayoutDisplayRatio);
+			bottom2 = top2 + (int)(PA2.Bmp.Height * CDLayoutDisplayRatio / PrintHead.hdots_per_pixels);
 			
-			left3 = (int)((gBCDLayout.Width - 944f * CDLayoutDisplayRatio) / 2 + PA3.Left * CDLayoutDisplayRatio);
-			right3 = left3 + (int)(PA3.Bmp.Width * CDLayoutDisplayRatio/1.0758874177634694);
-			top3 = (int)((gBCDLayout.Height - 944f * CDLayoutDisplayRatio) / 2 + PA3.Top * CDLayoutDisplayRatio);
+			left3 = (int)((gBCDLayout.Width - (float)CDLayout.OuterD * CDLayoutDisplayRatio) / 2 + PA3.Left * CDLayoutDisplayRatio);
+			right3 = left3 + (int)(PA3.Bmp.Width * CDLayoutDisplayRatio / PrintHead.hdots_per_pixels);
+			top3 = (int)((gBCDLayout.Height - (float)CDLayout.OuterD * CDLayoutDisplayRatio) / 2 + PA3.Top * CDLayoutDisplayRatio);
 			bottom3 = top3 + (int)(PA3.Bmp.Height * CDLayoutDisplayRatio);
 
 			// Area 4 is computed last. The hit tests that follow check areas 1 to 4 in order,
 			// inclusive on every edge, so where bounds overlap the lower-numbered area wins, and a
 			// click inside none of them deactivates all.
-			left4 = (int)((gBCDLayout.Width - 944f * CDLayoutDisplayRatio) / 2 + PA4.Left * CDLayoutDisplayRatio);
+			left4 = (int)((gBCDLayout.Width - (float)CDLayout.OuterD * CDLayoutDisplayRatio) / 2 + PA4.Left * CDLayoutDisplayRatio);
 			right4 = (int)(left4 + PA4.Bmp.Width * CDLayoutDisplayRatio);
-			top4 = (int)((gBCDLayout.Height - 944f * CDLayoutDisplayRatio) / 2 + PA4.Top * CDLayoutDisplayRatio);
-			bottom4 = top4 + (int)(PA4.Bmp.Height * CDLayoutDisplayRatio/1.0758874177634694);
+			top4 = (int)((gBCDLayout.Height - (float)CDLayout.OuterD * CDLayoutDisplayRatio) / 2 + PA4.Top * CDLayoutDisplayRatio);
+			bottom4 = top4 + (int)(PA4.Bmp.Height * CDLayoutDisplayRatio / PrintHead.hdots_per_pixels);
 
 			//area 1 (Top side) activate
 			if(e.X >= left1 && e.X <= right1 && e.Y >= top1 && e.Y <= bottom1)
@@ -778,10 +778,10 @@ namespace CDEditor
 				{
 					if (menuItemTableGridLines.Checked)
 					{
-						item.CellFormat.BottomBorderWidth = 30;
-						item.CellFormat.LeftBorderWidth = 30;
-						item.CellFormat.RightBorderWidth = 30;
-						item.CellFormat.TopBorderWidth = 30;
+						item.CellFormat.BottomBorderWidth = table_Attributes.borderWidth;
+						item.CellFormat.LeftBorderWidth = table_Attributes.borderWidth;
+						item.CellFormat.RightBorderWidth = table_Attributes.borderWidth;
+						item.CellFormat.TopBorderWidth = table_Attributes.borderWidth;
 					}
 					else
 					{

@@ -119,7 +119,7 @@ namespace CDEditor
                 // On failure, an endpoint fault shows the routine's message followed by the
                 // carriage-move text; any other non-empty result is shown alone, and an empty
                 // result shows nothing.
-                if (!USBComms.MoveCarriage_Routine(360, ref pCarriageInLeftLimit, ref pCarriageInRightLimit, ref pUSBEndpointFail, out pResult))
+                if (!USBComms.MoveCarriage_Routine(carriage_Pos.CleanPrintHead, ref pCarriageInLeftLimit, ref pCarriageInRightLimit, ref pUSBEndpointFail, out pResult))
                 {
                     if (pUSBEndpointFail)
                         MessageBox.Show(pResult + "\n\n" + RM.GetString("CarriageMoveFail"), RM.GetString("Maintenance"),

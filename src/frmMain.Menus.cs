@@ -301,10 +301,10 @@ namespace CDEditor
 				{
 					foreach (TableColumn objColumn in objTable.Columns)
 					{
-						objColumn.CellFormat.BottomBorderWidth = 30;
-						objColumn.CellFormat.LeftBorderWidth = 30;
-						objColumn.CellFormat.RightBorderWidth = 30;
-						objColumn.CellFormat.TopBorderWidth = 30;
+						objColumn.CellFormat.BottomBorderWidth = table_Attributes.borderWidth;
+						objColumn.CellFormat.LeftBorderWidth = table_Attributes.borderWidth;
+						objColumn.CellFormat.RightBorderWidth = table_Attributes.borderWidth;
+						objColumn.CellFormat.TopBorderWidth = table_Attributes.borderWidth;
 					}
 				}
 				currentTextControl.Tables.GridLines = true;
@@ -683,7 +683,7 @@ namespace CDEditor
 		private bool OpenFileDLP(string filename)
 		{
 			int intTextControlLength;
-			byte bTrash;
+			byte marker;
 			BinaryReader objFile = null; 
 
 			try
@@ -691,13 +691,13 @@ namespace CDEditor
             objFile = new System.IO.BinaryReader(File.OpenRead(filename));
 				// Both header checks must pass before any form state is touched. A mismatch here
 				// leaves the current layout unchanged.
-				if (objFile.ReadInt32() != 1135738052)
+				if (objFile.ReadInt32() != DLP_File_Markers.DLP_File_ID)
 				{
 					objFile.Close();
 					return false;
 				}
 				
-				if (objFile.ReadByte() != 5)
+				if (objFile.ReadByte() != DLP_File_Markers.Settings)
 				{
 					objFile.Close();
 					return false;
@@ -723,22 +723,21 @@ namespace CDEditor
 
 
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 
 				//txtX1
-				if (bTrash == 12)
+				if (marker == DLP_File_Markers.TXInput1_Present)
 				{
 					//4 byte
 					intTextControlLength =  objFile.ReadInt32();
 					
 					// A text section is an Int32 length followed by that many bytes of RTF, which
 					// TXInput1 loads directly. The buffer is zeroed after the load.
-					byte[] tempBytes = new byte[intTextControlLength];
-					tempBytes = objFile.ReadBytes(intTextControlLength);
+					byte[] tempBytes = objFile.ReadBytes(intTextControlLength);
 					TXInput1.Load(tempBytes,BinaryStreamType.RichTextFormat);
 					System.Array.Clear(tempBytes,0,tempBytes.Length);
 				}
-				else if (bTrash == 13)
+				else if (marker == DLP_File_Markers.TXInput1_Absent)
 				{
 					TXInput1.ResetContents();
 				}
@@ -750,22 +749,21 @@ namespace CDEditor
 
 
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//txtX2
-				if (bTrash == 17)
+				if (marker == DLP_File_Markers.TXInput2_Present)
 				{
 					//4 byte
 					intTextControlLength =  objFile.ReadInt32();
 					
 					// Area two's text uses markers 17 (present) and 23 (empty), read right after
 					// area one's section.
-					byte[] tempBytes = new byte[intTextControlLength];
-					tempBytes = objFile.ReadBytes(intTextControlLength);
+					byte[] tempBytes = objFile.ReadBytes(intTextControlLength);
 					TXInput2.Load(tempBytes, BinaryStreamType.RichTextFormat);
 					System.Array.Clear(tempBytes,0,tempBytes.Length);
 				}
-				else if (bTrash == 23)
+				else if (marker == DLP_File_Markers.TXInput2_Absent)
 				{
 					TXInput2.ResetContents();
 				}
@@ -776,22 +774,21 @@ namespace CDEditor
 				}
 
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//txtX3
-				if (bTrash == 24)
+				if (marker == DLP_File_Markers.TXInput3_Present)
 				{
 					//4 byte
 					intTextControlLength =  objFile.ReadInt32();
 					
 					// Area three's text uses markers 24 and 32. The format is the same
 					// length-prefixed RTF.
-					byte[] tempBytes = new byte[intTextControlLength];
-					tempBytes = objFile.ReadBytes(intTextControlLength);
+					byte[] tempBytes = objFile.ReadBytes(intTextControlLength);
 					TXInput3.Load(tempBytes, BinaryStreamType.RichTextFormat);
 					System.Array.Clear(tempBytes,0,tempBytes.Length);
 				}
-				else if (bTrash == 32)
+				else if (marker == DLP_File_Markers.TXInput3_Absent)
 				{
 					TXInput3.ResetContents();
 				}
@@ -802,22 +799,21 @@ namespace CDEditor
 				}
 
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//txtX4
-				if (bTrash == 33)
+				if (marker == DLP_File_Markers.TXInput4_Present)
 				{
 					//4 byte
 					intTextControlLength =  objFile.ReadInt32();
 					
 					// Area four's text uses markers 33 and 37. This is the last text section
 					// before the images.
-					byte[] tempBytes = new byte[intTextControlLength];
-					tempBytes = objFile.ReadBytes(intTextControlLength);
+					byte[] tempBytes = objFile.ReadBytes(intTextControlLength);
 					TXInput4.Load(tempBytes, BinaryStreamType.RichTextFormat);
 					System.Array.Clear(tempBytes,0,tempBytes.Length);
 				}
-				else if (bTrash == 37)
+				else if (marker == DLP_File_Markers.TXInput4_Absent)
 				{
 					TXInput4.ResetContents();
 				}
@@ -829,10 +825,10 @@ namespace CDEditor
 
 	
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//pb1
-				if (bTrash == 39)
+				if (marker == DLP_File_Markers.Image1_Present)
 				{
 					// An image section is an Int32 length and the image bytes, then the negative
 					// flag (bool), cut-off byte and dithering byte, then the width, height, X and
@@ -840,8 +836,7 @@ namespace CDEditor
 					int imageArrayLength =  objFile.ReadInt32();
 
 			
-					byte[] tempBytes = new byte[imageArrayLength];
-					tempBytes = objFile.ReadBytes(imageArrayLength);
+					byte[] tempBytes = objFile.ReadBytes(imageArrayLength);
 					MemoryStream tempMemStream = new MemoryStream(tempBytes);
 
 					if (_image1 != null)
@@ -882,7 +877,7 @@ namespace CDEditor
 					
 					Update_pBImage1();
 				}
-				else if (bTrash == 42)
+				else if (marker == DLP_File_Markers.Image1_Absent)
 				{
 					Image1_Clear();
 				}
@@ -893,17 +888,16 @@ namespace CDEditor
 				}
 				
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//pb2
-				if (bTrash == 43)
+				if (marker == DLP_File_Markers.Image2_Present)
 				{
 					// Area two's image uses markers 43 and 47. Its field order is the same as area
 					// one's.
 					int imageArrayLength =  objFile.ReadInt32();
 					
-					byte[] tempBytes = new byte[imageArrayLength];
-					tempBytes = objFile.ReadBytes(imageArrayLength);
+					byte[] tempBytes = objFile.ReadBytes(imageArrayLength);
 					MemoryStream tempMemStream = new MemoryStream(tempBytes);
 
 					if (_image2 != null)
@@ -940,7 +934,7 @@ namespace CDEditor
 					original_resized_image2 = new Bitmap(_image2, draw_size2);
 					Update_pBImage2();
 				}
-				else if (bTrash == 47)
+				else if (marker == DLP_File_Markers.Image2_Absent)
 				{
 					Image2_Clear();
 				}
@@ -951,16 +945,15 @@ namespace CDEditor
 				}
 
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//pb3
-				if (bTrash == 54)
+				if (marker == DLP_File_Markers.Image3_Present)
 				{
 					// Area three's image uses markers 54 and 67.
 					int imageArrayLength =  objFile.ReadInt32();
 					
-					byte[] tempBytes = new byte[imageArrayLength];
-					tempBytes = objFile.ReadBytes(imageArrayLength);
+					byte[] tempBytes = objFile.ReadBytes(imageArrayLength);
 					MemoryStream tempMemStream = new MemoryStream(tempBytes);
 
 					if (_image3 != null)
@@ -997,7 +990,7 @@ namespace CDEditor
 					original_resized_image3 = new Bitmap(_image3, draw_size3);
 					Update_pBImage3();
 				}
-				else if (bTrash == 67)
+				else if (marker == DLP_File_Markers.Image3_Absent)
 				{
 					Image3_Clear();
 				}
@@ -1008,17 +1001,16 @@ namespace CDEditor
 				}
 			
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//pb4
-				if (bTrash == 87)
+				if (marker == DLP_File_Markers.Image4_Present)
 				{
 					// Area four's image uses markers 87 and 89. This is the last image section
 					// before the curved texts.
 					int imageArrayLength =  objFile.ReadInt32();
 					
-					byte[] tempBytes = new byte[imageArrayLength];
-					tempBytes = objFile.ReadBytes(imageArrayLength);
+					byte[] tempBytes = objFile.ReadBytes(imageArrayLength);
 					MemoryStream tempMemStream = new MemoryStream(tempBytes);
 				
 					if (_image4 != null)
@@ -1056,7 +1048,7 @@ namespace CDEditor
 
 					Update_pBImage4();
 				}
-				else if (bTrash == 89)
+				else if (marker == DLP_File_Markers.Image4_Absent)
 				{
 					Image4_Clear();
 				}
@@ -1067,10 +1059,10 @@ namespace CDEditor
 				}
 				
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//curvedtext1
-				if (bTrash == 139)
+				if (marker == DLP_File_Markers.CurvedText1_Present)
 				{
 					// A curved-text section is a string in BinaryReader's length-prefixed form,
 					// then an Int32 length and that many BinaryFormatter bytes holding the Font,
@@ -1079,8 +1071,7 @@ namespace CDEditor
 					curvedText1 = objFile.ReadString();
 					int dataLength = objFile.ReadInt32();
 
-					byte[] tempBytes = new byte[dataLength];
-					tempBytes = objFile.ReadBytes(dataLength);
+					byte[] tempBytes = objFile.ReadBytes(dataLength);
 					MemoryStream tempMemStream = new MemoryStream(tempBytes);
 					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binForm = 
 						new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
@@ -1101,7 +1092,7 @@ namespace CDEditor
 					pBCurvedText1.Image = PrintingArea.CurvedText_Draw(curvedText1, curvedTextFont1, AREA.Top, distFromCentre1);
 					pBCurvedText1.Invalidate();
 				}
-				else if (bTrash == 147)
+				else if (marker == DLP_File_Markers.CurvedText1_Absent)
 				{
 					CurvedText1_Clear();
 				}
@@ -1112,17 +1103,16 @@ namespace CDEditor
 				}
 
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//curvedtext2
-				if (bTrash == 155)
+				if (marker == DLP_File_Markers.CurvedText2_Present)
 				{
 					// Area two's curved text uses markers 155 and 169 and is drawn at AREA.Left.
 					curvedText2 = objFile.ReadString();
 					int dataLength = objFile.ReadInt32();
 
-					byte[] tempBytes = new byte[dataLength];
-					tempBytes = objFile.ReadBytes(dataLength);
+					byte[] tempBytes = objFile.ReadBytes(dataLength);
 					MemoryStream tempMemStream = new MemoryStream(tempBytes);
 					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binForm = 
 						new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
@@ -1141,7 +1131,7 @@ namespace CDEditor
 					pBCurvedText2.Image = PrintingArea.CurvedText_Draw(curvedText2, curvedTextFont2, AREA.Left, distFromCentre2);
 					pBCurvedText2.Invalidate();
 				}
-				else if (bTrash == 169)
+				else if (marker == DLP_File_Markers.CurvedText2_Absent)
 				{
 					CurvedText2_Clear();
 				}
@@ -1152,18 +1142,17 @@ namespace CDEditor
 				}
 
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//curvedtext3
-				if (bTrash == 179)
+				if (marker == DLP_File_Markers.CurvedText3_Present)
 				{
 					// Area three's curved text uses markers 179 and 233 and is drawn at
 					// AREA.Bottom.
 					curvedText3 = objFile.ReadString();
 					int dataLength = objFile.ReadInt32();
 
-					byte[] tempBytes = new byte[dataLength];
-					tempBytes = objFile.ReadBytes(dataLength);
+					byte[] tempBytes = objFile.ReadBytes(dataLength);
 					MemoryStream tempMemStream = new MemoryStream(tempBytes);
 					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binForm = 
 						new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
@@ -1182,7 +1171,7 @@ namespace CDEditor
 					pBCurvedText3.Image = PrintingArea.CurvedText_Draw(curvedText3, curvedTextFont3, AREA.Bottom, distFromCentre3);
 					pBCurvedText3.Invalidate();
 				}
-				else if (bTrash == 233)
+				else if (marker == DLP_File_Markers.CurvedText3_Absent)
 				{
 					CurvedText3_Clear();
 				}
@@ -1193,18 +1182,17 @@ namespace CDEditor
 				}
 
 				//1 byte
-				bTrash =  objFile.ReadByte();
+				marker =  objFile.ReadByte();
 				
 				//curvedtext4
-				if (bTrash == 237)
+				if (marker == DLP_File_Markers.CurvedText4_Present)
 				{
 					// Area four's curved text uses markers 237 and 249 and is drawn at AREA.Right.
 					// This is the final section; no more bytes are read after it.
 					curvedText4 = objFile.ReadString();
 					int dataLength = objFile.ReadInt32();
 
-					byte[] tempBytes = new byte[dataLength];
-					tempBytes = objFile.ReadBytes(dataLength);
+					byte[] tempBytes = objFile.ReadBytes(dataLength);
 					MemoryStream tempMemStream = new MemoryStream(tempBytes);
 					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binForm = 
 						new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
@@ -1223,7 +1211,7 @@ namespace CDEditor
 					pBCurvedText4.Image = PrintingArea.CurvedText_Draw(curvedText4, curvedTextFont4, AREA.Right, distFromCentre4);
 					pBCurvedText4.Invalidate();
 				}
-				else if (bTrash == 249)
+				else if (marker == DLP_File_Markers.CurvedText4_Absent)
 				{
 					CurvedText4_Clear();
 				}

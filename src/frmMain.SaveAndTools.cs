@@ -31,8 +31,8 @@ namespace CDEditor
 
                     // The header is a fixed Int32, written as four little-endian bytes, followed
                     // by a one-byte version number.
-                    writer.Write (1135738052);
-					writer.Write ((byte)5);      //Version Number
+                    writer.Write (DLP_File_Markers.DLP_File_ID);
+					writer.Write (DLP_File_Markers.Settings);      //Version Number
 					// Each setting is written with the width of its declared field type, so
 					// changing a field's type moves every later item in the file.
 					writer.Write (printIntensity);
@@ -58,19 +58,19 @@ namespace CDEditor
 
 					// Each text block is a marker byte, an Int32 length and the raw bytes; for
 					// example, a 1,500-byte text takes 1 + 4 + 1,500 = 1,505 bytes.
-					writer.Write ((byte)12);  //Formatted Text 1 Starts
+					writer.Write (DLP_File_Markers.TXInput1_Present);  //Formatted Text 1 Starts
 					writer.Write (formattedText1.Length);
 					writer.Write (formattedText1);
 
-					writer.Write ((byte)17);  //Formatted Text 2 Starts
+					writer.Write (DLP_File_Markers.TXInput2_Present);  //Formatted Text 2 Starts
 					writer.Write (formattedText2.Length);
 					writer.Write (formattedText2);
 
-					writer.Write ((byte)24);   //Formatted Text 3 Starts
+					writer.Write (DLP_File_Markers.TXInput3_Present);   //Formatted Text 3 Starts
 					writer.Write (formattedText3.Length);
 					writer.Write (formattedText3);
 
-					writer.Write ((byte)33);  //Formatted Text 4 Starts
+					writer.Write (DLP_File_Markers.TXInput4_Present);  //Formatted Text 4 Starts
 					writer.Write (formattedText4.Length);
 					writer.Write (formattedText4);
 
@@ -85,7 +85,7 @@ namespace CDEditor
 					// data follows; all four slots share the same layout.
 					if (_image1 != null)  
 					{
-						writer.Write ((byte)39);   //Image 1 Starts
+						writer.Write (DLP_File_Markers.Image1_Present);   //Image 1 Starts
 
 						byte [] imageStream;
 
@@ -117,12 +117,12 @@ namespace CDEditor
 					{
 						// An absent image is stored as this single byte with no length, so nothing
 						// else is written for the slot.
-						writer.Write ((byte)42);
+						writer.Write (DLP_File_Markers.Image1_Absent);
 					} 
 
 					if (_image2 != null)  
 					{
-						writer.Write ((byte)43);   //Image 2 Starts
+						writer.Write (DLP_File_Markers.Image2_Present);   //Image 2 Starts
 
 						byte [] imageStream;
 
@@ -148,11 +148,11 @@ namespace CDEditor
 					}
 					else
 					{
-						writer.Write ((byte)47);
+						writer.Write (DLP_File_Markers.Image2_Absent);
 					} 
 					if (_image3 != null)  
 					{
-						writer.Write ((byte)54);   //Image 3 Starts
+						writer.Write (DLP_File_Markers.Image3_Present);   //Image 3 Starts
 
 						byte [] imageStream;
 
@@ -177,11 +177,11 @@ namespace CDEditor
 					}
 					else
 					{
-						writer.Write ((byte)67);
+						writer.Write (DLP_File_Markers.Image3_Absent);
 					} 
 					if (_image4 != null) 
 					{
-						writer.Write ((byte)87);   //Image 4 Starts
+						writer.Write (DLP_File_Markers.Image4_Present);   //Image 4 Starts
 
 						byte [] imageStream;
 
@@ -207,14 +207,14 @@ namespace CDEditor
 					}
 					else
 					{
-						writer.Write ((byte)89);
+						writer.Write (DLP_File_Markers.Image4_Absent);
 					} 
 
 					// Only null counts as absent, so an empty curved-text string is still saved as
 					// present together with its font and distance.
 					if (curvedText1 != null)  
 					{
-						writer.Write ((byte)139);   //Curved Text 1 Starts
+						writer.Write (DLP_File_Markers.CurvedText1_Present);   //Curved Text 1 Starts
 
 						// BinaryWriter writes a string as a variable-length byte count followed by
 						// UTF-8 bytes.
@@ -241,14 +241,14 @@ namespace CDEditor
 					}
 					else
 					{
-						writer.Write ((byte)147);
+						writer.Write (DLP_File_Markers.CurvedText1_Absent);
 					} 
 
 					// Curved texts 2 to 4 repeat the slot-1 layout with their own present and
 					// absent marker bytes.
 					if (curvedText2 != null)  
 					{
-						writer.Write ((byte)155);   //Curved Text 2 Starts
+						writer.Write (DLP_File_Markers.CurvedText2_Present);   //Curved Text 2 Starts
 
 						writer.Write (curvedText2);
 
@@ -271,12 +271,12 @@ namespace CDEditor
 					}
 					else
 					{
-						writer.Write ((byte)169);
+						writer.Write (DLP_File_Markers.CurvedText2_Absent);
 					} 
 
 					if (curvedText3 != null)  
 					{
-						writer.Write ((byte)179);   //Curved Text 3 Starts
+						writer.Write (DLP_File_Markers.CurvedText3_Present);   //Curved Text 3 Starts
 
 						writer.Write (curvedText3);
 
@@ -298,12 +298,12 @@ namespace CDEditor
 					}
 					else
 					{
-						writer.Write ((byte)233);
+						writer.Write (DLP_File_Markers.CurvedText3_Absent);
 					} 
 
 					if (curvedText4 != null)  
 					{
-						writer.Write ((byte)237);   //Curved Text 4 Starts
+						writer.Write (DLP_File_Markers.CurvedText4_Present);   //Curved Text 4 Starts
 
 						writer.Write (curvedText4);
 
@@ -325,7 +325,7 @@ namespace CDEditor
 					}
 					else
 					{
-						writer.Write ((byte)249);
+						writer.Write (DLP_File_Markers.CurvedText4_Absent);
 					} 
 					// currentFileDirty is cleared only after every item has been written and the
 					// writer closed.

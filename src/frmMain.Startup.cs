@@ -391,14 +391,14 @@ namespace CDEditor
 			// onLoad stays true until the first paint of gBCDLayout, which then opens any start
 			// file and clears the flag.
 			onLoad = true;
-			btnOriginalImage1.Width = 23;
-			btnOriginalImage1.Height = 22;
-			btnOriginalImage2.Width = 23;
-			btnOriginalImage2.Height = 22;
-			btnOriginalImage3.Width = 23;
-			btnOriginalImage3.Height = 22;
-			btnOriginalImage4.Width = 23;
-			btnOriginalImage4.Height = 22;
+			btnOriginalImage1.Width = OriginalImage_Attributes.Width;
+			btnOriginalImage1.Height = OriginalImage_Attributes.Height;
+			btnOriginalImage2.Width = OriginalImage_Attributes.Width;
+			btnOriginalImage2.Height = OriginalImage_Attributes.Height;
+			btnOriginalImage3.Width = OriginalImage_Attributes.Width;
+			btnOriginalImage3.Height = OriginalImage_Attributes.Height;
+			btnOriginalImage4.Width = OriginalImage_Attributes.Width;
+			btnOriginalImage4.Height = OriginalImage_Attributes.Height;
 
 			frmMainTitle = this.Text;
 			// Areas map as PA1 top, PA2 left, PA3 bottom and PA4 right.
@@ -420,9 +420,9 @@ namespace CDEditor
 			try
 			{
 				r = new BinaryReader(File.OpenRead(appDir + "settings.ini"));
-				if (r.ReadInt32() != 1135738052)
+				if (r.ReadInt32() != DLP_File_Markers.DLP_File_ID)
 					throw new Exception();
-				if (r.ReadByte() != 5)
+				if (r.ReadByte() != DLP_File_Markers.Settings)
 					throw new Exception();
 				// printIntensityDefault keeps the value loaded from the file alongside the working
 				// printIntensity.
@@ -443,8 +443,8 @@ namespace CDEditor
 					// printIntensity and saveImagesImportedOption hold at this point, and the 8 is
 					// the stream buffer size.
 					w = new BinaryWriter(File.Create(appDir + "settings.ini", 8));
-					w.Write(1135738052);
-					w.Write((byte) 5);
+					w.Write(DLP_File_Markers.DLP_File_ID);
+					w.Write(DLP_File_Markers.Settings);
 					w.Write(printIntensity);
 					printIntensityDefault = printIntensity;
 					w.Write(saveImagesImportedOption);
@@ -471,7 +471,7 @@ namespace CDEditor
 
 			// Scale from a 960-unit disc to display pixels after setting aside 18 pixels of the
 			// box. A 660-pixel box gives 642/960 ≈ 0.669.
-			CDLayoutDisplayRatio = (gBCDLayout.Height - 18)/ 960f;
+			CDLayoutDisplayRatio = (gBCDLayout.Height - 18) / (float)CDLayout.OutermostD;
 
 			//UPPER INPUTS
 			gBInput1.SetBounds(gBCDLayout.Left + gBCDLayout.Width/2 - (529 + SystemInformation.VerticalScrollBarWidth + 2 + 5)/2, gBCDLayout.Top + gBCDLayout.Height/2 + 1, 529 + SystemInformation.VerticalScrollBarWidth + 2 + 5, 194 + tBTextEdit1.Height + 18);
@@ -549,7 +549,7 @@ namespace CDEditor
 			gBCDLayout.Top = buttonBarTop.Height;
 			gBCDLayout.Left = toolBarMain.Width;
 
-			CDLayoutDisplayRatio = (gBCDLayout.Height - 18) / 960f;
+			CDLayoutDisplayRatio = (gBCDLayout.Height - 18) / (float)CDLayout.OutermostD;
 
 			//UPPER INPUTS
 			gBInput1.SetBounds(gBCDLayout.Left + gBCDLayout.Width/2 - (529 + SystemInformation.VerticalScrollBarWidth + 2 + 5)/2, gBCDLayout.Top + gBCDLayout.Height/2 + 1, 529 + SystemInformation.VerticalScrollBarWidth + 2 + 5, 194 + tBTextEdit1.Height + 18);

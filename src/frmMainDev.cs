@@ -136,19 +136,19 @@ namespace CDEditor
 			Background.Dispose();
 			// The preview is drawn straight onto the group box surface, so it is lost whenever the
 			// box repaints until DrawCDLayout runs again.
-			Graphics CDLayout=gBCDLayout.CreateGraphics();
+			Graphics gBCDLayoutDC=gBCDLayout.CreateGraphics();
 			// Position = (box size − 944 × ratio) / 2 + area offset × ratio. With a box width of
 			// 500, a ratio of 0.5 and Left = 100, this gives (500 − 472) / 2 + 50 = 64. For areas
 			// 1 and 3 only the width is also divided by 1.0758874177634694, so a 400-pixel-wide
 			// bitmap becomes 400 × 0.5 / 1.0759 ≈ 185 pixels.
-			CDLayout.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+			gBCDLayoutDC.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 
 			// Locate the areas in the correct position on the CD Layout. Use ratio so the object drawn on the small CD Layout will look the same in the Printhead view area
-			CDLayout.DrawImage(PA1.Bmp, 
-				new Rectangle((int)((gBCDLayout.Width - 944.0f*CDLayoutDisplayRatio)/2.0f + PA1.Left*CDLayoutDisplayRatio), (int)((gBCDLayout.Height - 944.0f*CDLayoutDisplayRatio)/2.0f + PA1.Top*CDLayoutDisplayRatio), 
-				(int)(PA1.Bmp.Width*CDLayoutDisplayRatio/1.0758874177634694), 
+			gBCDLayoutDC.DrawImage(PA1.Bmp, 
+				new Rectangle((int)((gBCDLayout.Width - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA1.Left*CDLayoutDisplayRatio), (int)((gBCDLayout.Height - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA1.Top*CDLayoutDisplayRatio), 
+				(int)(PA1.Bmp.Width*CDLayoutDisplayRatio/PrintHead.hdots_per_pixels), 
 				(int)(PA1.Bmp.Height*CDLayoutDisplayRatio)), new Rectangle(0,0,PA1.Bmp.Width, PA1.Bmp.Height), GraphicsUnit.Pixel);
-			CDLayout.Dispose();
+			gBCDLayoutDC.Dispose();
 		}
 
 		/// <summary>
@@ -203,17 +203,17 @@ namespace CDEditor
 
 			graph.Dispose();
 			Background.Dispose();
-			Graphics CDLayout=gBCDLayout.CreateGraphics();
+			Graphics gBCDLayoutDC=gBCDLayout.CreateGraphics();
 			// With a ratio of 0.5 and a 300-pixel-high bitmap, the preview height is 300 × 0.5 /
 			// 1.0759 ≈ 139, while the width is simply halved.
-			CDLayout.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-			CDLayout.DrawImage(PA2.Bmp, 
-				new Rectangle((int)((gBCDLayout.Width - 944.0f*CDLayoutDisplayRatio)/2.0f + PA2.Left*CDLayoutDisplayRatio), 
-				(int)((gBCDLayout.Height - 944.0f*CDLayoutDisplayRatio)/2.0f + PA2.Top*CDLayoutDisplayRatio), 
+			gBCDLayoutDC.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+			gBCDLayoutDC.DrawImage(PA2.Bmp, 
+				new Rectangle((int)((gBCDLayout.Width - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA2.Left*CDLayoutDisplayRatio), 
+				(int)((gBCDLayout.Height - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA2.Top*CDLayoutDisplayRatio), 
 				(int)(PA2.Bmp.Width*CDLayoutDisplayRatio), 
-				(int)(PA2.Bmp.Height*CDLayoutDisplayRatio/1.0758874177634694)), 
+				(int)(PA2.Bmp.Height*CDLayoutDisplayRatio/PrintHead.hdots_per_pixels)), 
 				new Rectangle(0,0,PA2.Bmp.Width, PA2.Bmp.Height), GraphicsUnit.Pixel);
-			CDLayout.Dispose();
+			gBCDLayoutDC.Dispose();
 		}
 
 		/// <summary>
@@ -268,15 +268,15 @@ namespace CDEditor
 
 			graph.Dispose();
 			Background.Dispose();
-			Graphics CDLayout=gBCDLayout.CreateGraphics();
-			CDLayout.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-			CDLayout.DrawImage(PA3.Bmp, 
-				new Rectangle((int)((gBCDLayout.Width - 944.0f*CDLayoutDisplayRatio)/2.0f + PA3.Left*CDLayoutDisplayRatio), 
-				(int)((gBCDLayout.Height - 944.0f*CDLayoutDisplayRatio)/2.0f + PA3.Top*CDLayoutDisplayRatio), 
-				(int)(PA3.Bmp.Width*CDLayoutDisplayRatio/1.0758874177634694), 
+			Graphics gBCDLayoutDC=gBCDLayout.CreateGraphics();
+			gBCDLayoutDC.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+			gBCDLayoutDC.DrawImage(PA3.Bmp, 
+				new Rectangle((int)((gBCDLayout.Width - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA3.Left*CDLayoutDisplayRatio), 
+				(int)((gBCDLayout.Height - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA3.Top*CDLayoutDisplayRatio), 
+				(int)(PA3.Bmp.Width*CDLayoutDisplayRatio/PrintHead.hdots_per_pixels), 
 				(int)(PA3.Bmp.Height*CDLayoutDisplayRatio)), 
 				new Rectangle(0,0,PA3.Bmp.Width, PA3.Bmp.Height), GraphicsUnit.Pixel);
-			CDLayout.Dispose();
+			gBCDLayoutDC.Dispose();
 		}
 
 		/// <summary>
@@ -329,15 +329,15 @@ namespace CDEditor
 
 			graph.Dispose();
 			Background.Dispose();
-			Graphics CDLayout=gBCDLayout.CreateGraphics();
-			CDLayout.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-			CDLayout.DrawImage(PA4.Bmp, 
-				new Rectangle((int)((gBCDLayout.Width - 944.0f*CDLayoutDisplayRatio)/2.0f + PA4.Left*CDLayoutDisplayRatio), 
-				(int)((gBCDLayout.Height - 944.0f*CDLayoutDisplayRatio)/2.0f + PA4.Top*CDLayoutDisplayRatio), 
+			Graphics gBCDLayoutDC=gBCDLayout.CreateGraphics();
+			gBCDLayoutDC.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+			gBCDLayoutDC.DrawImage(PA4.Bmp, 
+				new Rectangle((int)((gBCDLayout.Width - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA4.Left*CDLayoutDisplayRatio), 
+				(int)((gBCDLayout.Height - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA4.Top*CDLayoutDisplayRatio), 
 				(int)(PA4.Bmp.Width*CDLayoutDisplayRatio), 
-				(int)(PA4.Bmp.Height*CDLayoutDisplayRatio/1.0758874177634694)), 
+				(int)(PA4.Bmp.Height*CDLayoutDisplayRatio/PrintHead.hdots_per_pixels)), 
 				new Rectangle(0,0,PA4.Bmp.Width, PA4.Bmp.Height), GraphicsUnit.Pixel);
-			CDLayout.Dispose();
+			gBCDLayoutDC.Dispose();
 		}
 
 		#region Image functions
@@ -598,43 +598,43 @@ namespace CDEditor
 			// units scaled by the display ratio. The 944 circle is the same one the area updates
 			// use as their origin.
 			EllipsePath1.AddArc(
-				(gBCDLayout.Width - (960.0f*CDLayoutDisplayRatio))/2.0f,
-				(gBCDLayout.Height - (960.0f*CDLayoutDisplayRatio))/2.0f,
-				(960.0f*CDLayoutDisplayRatio), 
-				(960.0f*CDLayoutDisplayRatio),0,360);
+				(gBCDLayout.Width - ((float)CDLayout.OutermostD*CDLayoutDisplayRatio))/2.0f,
+				(gBCDLayout.Height - ((float)CDLayout.OutermostD*CDLayoutDisplayRatio))/2.0f,
+				((float)CDLayout.OutermostD*CDLayoutDisplayRatio), 
+				((float)CDLayout.OutermostD*CDLayoutDisplayRatio),0,360);
 			Region Ring1 = new Region(EllipsePath1);
 
 			System.Drawing.Drawing2D.GraphicsPath EllipsePath2 = new System.Drawing.Drawing2D.GraphicsPath();
 			EllipsePath2.AddArc(
-				(gBCDLayout.Width - (944.0f*CDLayoutDisplayRatio))/2.0f,
-				(gBCDLayout.Height - (944.0f*CDLayoutDisplayRatio))/2.0f,
-				(944.0f*CDLayoutDisplayRatio), 
-				(944.0f*CDLayoutDisplayRatio),0,360);
+				(gBCDLayout.Width - ((float)CDLayout.OuterD*CDLayoutDisplayRatio))/2.0f,
+				(gBCDLayout.Height - ((float)CDLayout.OuterD*CDLayoutDisplayRatio))/2.0f,
+				((float)CDLayout.OuterD*CDLayoutDisplayRatio), 
+				((float)CDLayout.OuterD*CDLayoutDisplayRatio),0,360);
 			Region Ring2 = new Region(EllipsePath2);
 
 			// Inner Circle and Ring
 			System.Drawing.Drawing2D.GraphicsPath EllipsePath3 = new System.Drawing.Drawing2D.GraphicsPath();
 			EllipsePath3.AddArc(
-				(gBCDLayout.Width - (320.0f*CDLayoutDisplayRatio))/2.0f,
-				(gBCDLayout.Height - (320.0f*CDLayoutDisplayRatio))/2.0f,
-				(320.0f*CDLayoutDisplayRatio), 
-				(320.0f*CDLayoutDisplayRatio),0,360);
+				(gBCDLayout.Width - ((float)CDLayout.InnerD*CDLayoutDisplayRatio))/2.0f,
+				(gBCDLayout.Height - ((float)CDLayout.InnerD*CDLayoutDisplayRatio))/2.0f,
+				((float)CDLayout.InnerD*CDLayoutDisplayRatio), 
+				((float)CDLayout.InnerD*CDLayoutDisplayRatio),0,360);
 			Region Ring3 = new Region(EllipsePath3);
 
 			System.Drawing.Drawing2D.GraphicsPath EllipsePath4 = new System.Drawing.Drawing2D.GraphicsPath();
 			EllipsePath4.AddArc(
-				(gBCDLayout.Width - (264.0f*CDLayoutDisplayRatio))/2.0f,
-				(gBCDLayout.Height - (264.0f*CDLayoutDisplayRatio))/2.0f,
-				(264.0f*CDLayoutDisplayRatio), 
-				(264.0f*CDLayoutDisplayRatio),0,360);
+				(gBCDLayout.Width - ((float)CDLayout.InnermostD1*CDLayoutDisplayRatio))/2.0f,
+				(gBCDLayout.Height - ((float)CDLayout.InnermostD1*CDLayoutDisplayRatio))/2.0f,
+				((float)CDLayout.InnermostD1*CDLayoutDisplayRatio), 
+				((float)CDLayout.InnermostD1*CDLayoutDisplayRatio),0,360);
 			Region Ring4 = new Region(EllipsePath4);
 
 			System.Drawing.Drawing2D.GraphicsPath EllipsePath5 = new System.Drawing.Drawing2D.GraphicsPath();
 			EllipsePath5.AddArc(
-				(gBCDLayout.Width - (120.0f*CDLayoutDisplayRatio))/2.0f,
-				(gBCDLayout.Height - (120.0f*CDLayoutDisplayRatio))/2.0f,
-				(120.0f*CDLayoutDisplayRatio), 
-				(120.0f*CDLayoutDisplayRatio),0,360);
+				(gBCDLayout.Width - ((float)CDLayout.InnermostD2*CDLayoutDisplayRatio))/2.0f,
+				(gBCDLayout.Height - ((float)CDLayout.InnermostD2*CDLayoutDisplayRatio))/2.0f,
+				((float)CDLayout.InnermostD2*CDLayoutDisplayRatio), 
+				((float)CDLayout.InnermostD2*CDLayoutDisplayRatio),0,360);
 			Region Circle1 = new Region(EllipsePath5);
 
 			// Create the gap in between rings
@@ -656,36 +656,36 @@ namespace CDEditor
 
             // These use the same formulas as the area updates, so each outline surrounds its
             // image. The eight fields are shared state that other members of the form may read.
-            left1 = (int)((gBCDLayout.Width - 944.0f*CDLayoutDisplayRatio)/2.0f + PA1.Left*CDLayoutDisplayRatio);
-			right1 = left1 + (int)(PA1.Bmp.Width*CDLayoutDisplayRatio/1.0758874177634694);
-			top1 = (int)((gBCDLayout.Height - 944.0f*CDLayoutDisplayRatio)/2.0f + PA1.Top*CDLayoutDisplayRatio);
+            left1 = (int)((gBCDLayout.Width - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA1.Left*CDLayoutDisplayRatio);
+			right1 = left1 + (int)(PA1.Bmp.Width*CDLayoutDisplayRatio/PrintHead.hdots_per_pixels);
+			top1 = (int)((gBCDLayout.Height - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA1.Top*CDLayoutDisplayRatio);
 			bottom1 = top1 + (int)(PA1.Bmp.Height*CDLayoutDisplayRatio);
 
-			left2 = (int)((gBCDLayout.Width - 944.0f*CDLayoutDisplayRatio)/2.0f + PA2.Left*CDLayoutDisplayRatio);
+			left2 = (int)((gBCDLayout.Width - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA2.Left*CDLayoutDisplayRatio);
 			right2 = left2 + (int)(PA2.Bmp.Width*CDLayoutDisplayRatio);
-			top2 = (int)((gBCDLayout.Height - 944.0f*CDLayoutDisplayRatio)/2.0f + PA2.Top*CDLayoutDisplayRatio);
-			bottom2 = top2 + (int)(PA2.Bmp.Height*CDLayoutDisplayRatio/1.0758874177634694);
+			top2 = (int)((gBCDLayout.Height - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA2.Top*CDLayoutDisplayRatio);
+			bottom2 = top2 + (int)(PA2.Bmp.Height*CDLayoutDisplayRatio/PrintHead.hdots_per_pixels);
 			
-			left3 = (int)((gBCDLayout.Width - 944.0f*CDLayoutDisplayRatio)/2.0f + PA3.Left*CDLayoutDisplayRatio);
-			right3 = left3 + (int)(PA3.Bmp.Width*CDLayoutDisplayRatio/1.0758874177634694);
-			top3 = (int)((gBCDLayout.Height - 944.0f*CDLayoutDisplayRatio)/2.0f + PA3.Top*CDLayoutDisplayRatio);
+			left3 = (int)((gBCDLayout.Width - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA3.Left*CDLayoutDisplayRatio);
+			right3 = left3 + (int)(PA3.Bmp.Width*CDLayoutDisplayRatio/PrintHead.hdots_per_pixels);
+			top3 = (int)((gBCDLayout.Height - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA3.Top*CDLayoutDisplayRatio);
 			bottom3 = top3 + (int)(PA3.Bmp.Height*CDLayoutDisplayRatio);
 			
-			left4 = (int)((gBCDLayout.Width - 944.0f*CDLayoutDisplayRatio)/2.0f + PA4.Left*CDLayoutDisplayRatio);
+			left4 = (int)((gBCDLayout.Width - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA4.Left*CDLayoutDisplayRatio);
 			right4 = (int)(left4 + PA4.Bmp.Width*CDLayoutDisplayRatio);
-			top4 = (int)((gBCDLayout.Height - 944.0f*CDLayoutDisplayRatio)/2.0f + PA4.Top*CDLayoutDisplayRatio);
-			bottom4 = top4 + (int)(PA4.Bmp.Height*CDLayoutDisplayRatio/1.0758874177634694);
+			top4 = (int)((gBCDLayout.Height - (float)CDLayout.OuterD*CDLayoutDisplayRatio)/2.0f + PA4.Top*CDLayoutDisplayRatio);
+			bottom4 = top4 + (int)(PA4.Bmp.Height*CDLayoutDisplayRatio/PrintHead.hdots_per_pixels);
 
-			Pen CDLayout = new Pen(Color.LightGray, 1);
+			Pen outlinePen = new Pen(Color.LightGray, 1);
 			// Each outline sits one pixel outside its area on every side, hence the −1 offset and
 			// the +2 on width and height.
-			graph.DrawRectangle(CDLayout, left1 - 1, top1 - 1, right1 - left1 + 2, bottom1 - top1 + 2);
-			graph.DrawRectangle(CDLayout, left2 - 1, top2 - 1, right2 - left2 + 2, bottom2 - top2 + 2);
-			graph.DrawRectangle(CDLayout, left3 - 1, top3 - 1, right3 - left3 + 2, bottom3 - top3 + 2);
-			graph.DrawRectangle(CDLayout, left4 - 1, top4 - 1, right4 - left4 + 2, bottom4 - top4 + 2); 
-			CDLayout.Dispose();
+			graph.DrawRectangle(outlinePen, left1 - 1, top1 - 1, right1 - left1 + 2, bottom1 - top1 + 2);
+			graph.DrawRectangle(outlinePen, left2 - 1, top2 - 1, right2 - left2 + 2, bottom2 - top2 + 2);
+			graph.DrawRectangle(outlinePen, left3 - 1, top3 - 1, right3 - left3 + 2, bottom3 - top3 + 2);
+			graph.DrawRectangle(outlinePen, left4 - 1, top4 - 1, right4 - left4 + 2, bottom4 - top4 + 2); 
+			outlinePen.Dispose();
 
-			CDLayout = new Pen(Color.Blue);
+			outlinePen = new Pen(Color.Blue);
 			// Areas drawn later cover earlier ones where they overlap. The active area is
 			// therefore painted last, its partner (1 with 2, 3 with 4) just before it, and the
 			// blue outline goes on the active area just before its image. For example, with
@@ -700,13 +700,13 @@ namespace CDEditor
 				if (area1ON)
 				{
 					Update_CDLayout_PA2();
-                    graph.DrawRectangle(CDLayout, left1 - 1, top1 - 1, right1 - left1 + 2, bottom1 - top1 + 2); 
+                    graph.DrawRectangle(outlinePen, left1 - 1, top1 - 1, right1 - left1 + 2, bottom1 - top1 + 2); 
 					Update_CDLayout_PA1();
 				}
 				else
 				{
 					Update_CDLayout_PA1();
-                    graph.DrawRectangle(CDLayout, left2 - 1, top2 - 1, right2 - left2 + 2, bottom2 - top2 + 2); 
+                    graph.DrawRectangle(outlinePen, left2 - 1, top2 - 1, right2 - left2 + 2, bottom2 - top2 + 2); 
 					Update_CDLayout_PA2();
 				}
 			}
@@ -720,13 +720,13 @@ namespace CDEditor
 					if (area3ON)
 					{
 						Update_CDLayout_PA4();
-                        graph.DrawRectangle(CDLayout, left3 - 1, top3 - 1, right3 - left3 + 2, bottom3 - top3 + 2); 
+                        graph.DrawRectangle(outlinePen, left3 - 1, top3 - 1, right3 - left3 + 2, bottom3 - top3 + 2); 
 						Update_CDLayout_PA3();
 					}
 					else
 					{
 						Update_CDLayout_PA3();
-                        graph.DrawRectangle(CDLayout, left4 - 1, top4 - 1, right4 - left4 + 2, bottom4 - top4 + 2); 
+                        graph.DrawRectangle(outlinePen, left4 - 1, top4 - 1, right4 - left4 + 2, bottom4 - top4 + 2); 
 						Update_CDLayout_PA4();
 					}
 				}
@@ -738,7 +738,7 @@ namespace CDEditor
 					Update_CDLayout_PA4();
 				}
 			}
-			CDLayout.Dispose();
+			outlinePen.Dispose();
 			graph.Dispose();
 			background.Dispose();
 			LayoutOutline.Dispose();
