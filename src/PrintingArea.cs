@@ -463,18 +463,18 @@ namespace CDEditor
 
             switch (dithertype)
             {
-                case 0: //Threshold Dither
+                case (byte)Dithering.Threshold:
                     output.Dispose();
                     output = (Bitmap)source.Clone();
                     ThresholdDither(output, Convert.ToByte(ratio * 255d));
                     break;
 
-                case 1: //Error Diffusion
+                case (byte)Dithering.ErrorDiffusion:
                     output.Dispose();
                     output = ErrorDiffused(source, ratio);
                     break;
 
-                case 2: //Edge Detect
+                case (byte)Dithering.EdgeDetection:
                     output.Dispose();
                     output = (Bitmap)source.Clone();
                     EdgeDetectDifference(output, Convert.ToByte(ratio * 255d));

@@ -790,7 +790,7 @@ namespace CDEditor
             {
                 // Any failure here shows the ResetPrinter text, even when the routine produced its
                 // own message.
-                int num1 = (int)MessageBox.Show(manager.GetString("ResetPrinter"), manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(manager.GetString("ResetPrinter"), manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             byte[] buffer;
@@ -824,7 +824,7 @@ namespace CDEditor
             // as a completed one after the warning.
             if (!flagArray[0] && !flagArray[1] && (!flagArray[2] && !flagArray[3]))
             {
-                int num2 = (int)MessageBox.Show(manager.GetString("NothingToPrint"), manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(manager.GetString("NothingToPrint"), manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return true;
             }
             // Checked before every hardware step, so a cancel stops the job before the next
@@ -837,11 +837,11 @@ namespace CDEditor
             {
                 if (localSensorState4)
                 {
-                    int num1 = (int)MessageBox.Show(messageString + "\n\n" + manager.GetString("CarriageMoveFail"), manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(messageString + "\n\n" + manager.GetString("CarriageMoveFail"), manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else if (messageString != "")
                 {
-                    int num2 = (int)MessageBox.Show(messageString, manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(messageString, manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 return false;
             }
@@ -854,7 +854,7 @@ namespace CDEditor
             {
                 if (messageString != "")
                 {
-                    int num1 = (int)MessageBox.Show(messageString, manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(messageString, manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 return false;
             }
@@ -865,7 +865,7 @@ namespace CDEditor
             {
                 if (messageString != "")
                 {
-                    int num1 = (int)MessageBox.Show(messageString, manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(messageString, manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 return false;
             }
@@ -878,7 +878,7 @@ namespace CDEditor
             {
                 if (messageString != "")
                 {
-                    int num1 = (int)MessageBox.Show(messageString, manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(messageString, manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 return false;
             }
@@ -972,7 +972,7 @@ namespace CDEditor
                                 else
                                     stringBuilder.Append(messageString);
                             }
-                            int num1 = (int)MessageBox.Show(stringBuilder.ToString(), manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(stringBuilder.ToString(), manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
                         return false;
@@ -1062,7 +1062,7 @@ namespace CDEditor
                                 else
                                     stringBuilder.Append(messageString);
                             }
-                            int num1 = (int)MessageBox.Show(stringBuilder.ToString(), manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(stringBuilder.ToString(), manager.GetString("PrintStatus"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
                         }
                         if (USBComms.cancelPrint)

@@ -172,7 +172,7 @@ namespace CDEditor
 				// The last edit mode codes are 1 for formatted text, 0 for image and 2 for curved
 				// text. Any other value matches no branch, so the group box is shown but the
 				// panels and menu checks keep their previous state.
-				if (this.area1LastEditMode == 1)	//Formatted Text
+				if (this.area1LastEditMode == (byte)AreaEditMode.Text)	//Formatted Text
 				{
 					// The shared toolbar is bound to this area's text control before it is shown
 					// and focused, so its buttons act on area 1.
@@ -199,7 +199,7 @@ namespace CDEditor
 					menuItemFormat.Enabled = true;
 					menuItemTable.Enabled = true;
 				}
-				else if (this.area1LastEditMode == 0)	//Image
+				else if (this.area1LastEditMode == (byte)AreaEditMode.Image)	//Image
 				{
 					// The button bar is detached from all four text controls, not only area 1's,
 					// so no hidden editor keeps it.
@@ -231,7 +231,7 @@ namespace CDEditor
 					menuItemFormat.Enabled = false;
 					menuItemTable.Enabled = false;
 				}
-				else if (this.area1LastEditMode == 2)	//Curved Text
+				else if (this.area1LastEditMode == (byte)AreaEditMode.CurvedText)	//Curved Text
 				{
 					TXInput1.ButtonBar = null;
 					TXInput2.ButtonBar = null;
@@ -332,7 +332,7 @@ namespace CDEditor
 				area2ON = true;
 				// Same mode codes as area 1: 1 formatted text, 0 image, 2 curved text; any other
 				// value leaves the panels untouched.
-				if (this.area2LastEditMode == 1)	//Formatted Text
+				if (this.area2LastEditMode == (byte)AreaEditMode.Text)	//Formatted Text
 				{
 					TXInput2.ButtonBar = this.buttonBarTop;
 					this.buttonBarTop.Visible = true;
@@ -355,7 +355,7 @@ namespace CDEditor
 					menuItemFormat.Enabled = true;
 					menuItemTable.Enabled = true;
 				}
-				else if (this.area2LastEditMode == 0)	//Image
+				else if (this.area2LastEditMode == (byte)AreaEditMode.Image)	//Image
 				{
 					TXInput1.ButtonBar = null;
 					TXInput2.ButtonBar = null;
@@ -384,7 +384,7 @@ namespace CDEditor
 					menuItemFormat.Enabled = false;
 					menuItemTable.Enabled = false;
 				}
-				else if (this.area2LastEditMode == 2)	//Curved Text
+				else if (this.area2LastEditMode == (byte)AreaEditMode.CurvedText)	//Curved Text
 				{
 					TXInput1.ButtonBar = null;
 					TXInput2.ButtonBar = null;
@@ -478,7 +478,7 @@ namespace CDEditor
 
 				this.gBInput3.Visible = true;
 				area3ON = true;
-				if (this.area3LastEditMode == 1)	//Formatted Text
+				if (this.area3LastEditMode == (byte)AreaEditMode.Text)	//Formatted Text
 				{
 					TXInput3.ButtonBar = this.buttonBarTop;
 					this.buttonBarTop.Visible = true;
@@ -501,7 +501,7 @@ namespace CDEditor
 					menuItemFormat.Enabled = true;
 					menuItemTable.Enabled = true;
 				}
-				else if (this.area3LastEditMode == 0)	//Image
+				else if (this.area3LastEditMode == (byte)AreaEditMode.Image)	//Image
 				{
 					TXInput1.ButtonBar = null;
 					TXInput2.ButtonBar = null;
@@ -530,7 +530,7 @@ namespace CDEditor
 					menuItemFormat.Enabled = false;
 					menuItemTable.Enabled = false;
 				}
-				else if (this.area3LastEditMode == 2)	//Curved Text
+				else if (this.area3LastEditMode == (byte)AreaEditMode.CurvedText)	//Curved Text
 				{
 					TXInput1.ButtonBar = null;
 					TXInput2.ButtonBar = null;

@@ -55,7 +55,7 @@ namespace CDEditor
 				// control with the shared button bar, 0 the monochrome image editor, 2 the curved
 				// text editor. Any other value leaves the edit panels as they were and only
 				// updates the layout menu checks below.
-				if(area4LastEditMode == 1)
+				if(area4LastEditMode == (byte)AreaEditMode.Text)
 				{
 					TXInput4.ButtonBar = this.buttonBarTop;
 					this.buttonBarTop.Visible = true;
@@ -76,7 +76,7 @@ namespace CDEditor
 					menuItemFormat.Enabled = true;
 					menuItemTable.Enabled = true;
 				}
-				else if(area4LastEditMode == 0)
+				else if(area4LastEditMode == (byte)AreaEditMode.Image)
 				{
 					// With no text editor shown, the button bar is detached from all four text
 					// controls before it is hidden, so its buttons drive none of them.
@@ -106,7 +106,7 @@ namespace CDEditor
 					menuItemFormat.Enabled = false;
 					menuItemTable.Enabled = false;
 				}
-				else if(area4LastEditMode == 2)
+				else if(area4LastEditMode == (byte)AreaEditMode.CurvedText)
 				{
 					TXInput1.ButtonBar = null;
 					TXInput2.ButtonBar = null;
@@ -587,7 +587,7 @@ namespace CDEditor
 						curvedText1 = enterCurvedTextDialog.textBox1.Text;
 						// The font size is always 26 points; only the family and style come from
 						// the dialog.
-						curvedTextFont1 = new Font((string)enterCurvedTextDialog.currentFontName, 26f, (FontStyle)enterCurvedTextDialog.currentFontStyle);
+						curvedTextFont1 = new Font(enterCurvedTextDialog.currentFontName, 26f, enterCurvedTextDialog.currentFontStyle);
 						if(pBCurvedText1.Image != null) pBCurvedText1.Image.Dispose();
 						// The top region is drawn with AREA.Top at the stored distance, replacing
 						// the image disposed just before.
@@ -624,8 +624,8 @@ namespace CDEditor
 					if (enterCurvedTextDialog.ShowDialog(this) == DialogResult.OK)
 					{
 						currentFileDirty = enterCurvedTextDialog.currentFileDirty;
-						curvedText2 = (string)enterCurvedTextDialog.textBox1.Text;
-						curvedTextFont2 = new Font((string)enterCurvedTextDialog.currentFontName, 26f, (FontStyle)enterCurvedTextDialog.currentFontStyle);
+						curvedText2 = enterCurvedTextDialog.textBox1.Text;
+						curvedTextFont2 = new Font(enterCurvedTextDialog.currentFontName, 26f, enterCurvedTextDialog.currentFontStyle);
 						if(pBCurvedText2.Image != null) pBCurvedText2.Image.Dispose();
 						pBCurvedText2.Image = PrintingArea.CurvedText_Draw(curvedText2, curvedTextFont2, AREA.Left, distFromCentre2);
 						pBCurvedText2.Invalidate();
@@ -657,8 +657,8 @@ namespace CDEditor
 					if (enterCurvedTextDialog.ShowDialog(this) == DialogResult.OK)
 					{
 						currentFileDirty = enterCurvedTextDialog.currentFileDirty;
-						curvedText3 = (string)enterCurvedTextDialog.textBox1.Text;
-						curvedTextFont3 = new Font((string)enterCurvedTextDialog.currentFontName, 26f, (FontStyle)enterCurvedTextDialog.currentFontStyle);
+						curvedText3 = enterCurvedTextDialog.textBox1.Text;
+						curvedTextFont3 = new Font(enterCurvedTextDialog.currentFontName, 26f, enterCurvedTextDialog.currentFontStyle);
 						if(pBCurvedText3.Image != null) pBCurvedText3.Image.Dispose();
 						pBCurvedText3.Image = PrintingArea.CurvedText_Draw(curvedText3, curvedTextFont3, AREA.Bottom, distFromCentre3);
 						pBCurvedText3.Invalidate();
@@ -690,8 +690,8 @@ namespace CDEditor
 					if (enterCurvedTextDialog.ShowDialog(this) == DialogResult.OK)
 					{
 						currentFileDirty = enterCurvedTextDialog.currentFileDirty;
-						curvedText4 = (string)enterCurvedTextDialog.textBox1.Text;
-						curvedTextFont4 = new Font((string)enterCurvedTextDialog.currentFontName, 26f, (FontStyle)enterCurvedTextDialog.currentFontStyle);
+						curvedText4 = enterCurvedTextDialog.textBox1.Text;
+						curvedTextFont4 = new Font(enterCurvedTextDialog.currentFontName, 26f, enterCurvedTextDialog.currentFontStyle);
 						if(pBCurvedText4.Image != null) pBCurvedText4.Image.Dispose();
 						pBCurvedText4.Image = PrintingArea.CurvedText_Draw(curvedText4, curvedTextFont4, AREA.Right, distFromCentre4);
 						pBCurvedText4.Invalidate();

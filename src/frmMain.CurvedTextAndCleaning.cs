@@ -77,28 +77,28 @@ namespace CDEditor
                 // For example, with area 1 selected and the slider at 40, the top text is drawn at
                 // distance 40 and Update_CDLayout_PA1 refreshes the layout; areas 2, 3 and 4 map
                 // to Left, Bottom and Right.
-                pBCurvedText1.Image = (Image)PrintingArea.CurvedText_Draw(curvedText1, curvedTextFont1, AREA.Top, distFromCentre1);
+                pBCurvedText1.Image = PrintingArea.CurvedText_Draw(curvedText1, curvedTextFont1, AREA.Top, distFromCentre1);
                 pBCurvedText1.Invalidate();
 
                 Update_CDLayout_PA1();
             }
             else if (area2ON)
             {
-                pBCurvedText2.Image = (Image)PrintingArea.CurvedText_Draw(curvedText2, curvedTextFont2, AREA.Left, distFromCentre2);
+                pBCurvedText2.Image = PrintingArea.CurvedText_Draw(curvedText2, curvedTextFont2, AREA.Left, distFromCentre2);
                 pBCurvedText2.Invalidate();
 
                 Update_CDLayout_PA2();
             }
             else if (area3ON)
             {
-                pBCurvedText3.Image = (Image)PrintingArea.CurvedText_Draw(curvedText3, curvedTextFont3, AREA.Bottom, distFromCentre3);
+                pBCurvedText3.Image = PrintingArea.CurvedText_Draw(curvedText3, curvedTextFont3, AREA.Bottom, distFromCentre3);
                 pBCurvedText3.Invalidate();
 
                 Update_CDLayout_PA3();
             }
             else if (area4ON)
             {
-                pBCurvedText4.Image = (Image)PrintingArea.CurvedText_Draw(curvedText4, curvedTextFont4, AREA.Right, distFromCentre4);
+                pBCurvedText4.Image = PrintingArea.CurvedText_Draw(curvedText4, curvedTextFont4, AREA.Right, distFromCentre4);
                 pBCurvedText4.Invalidate();
 
                 Update_CDLayout_PA4();

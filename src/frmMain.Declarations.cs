@@ -261,7 +261,7 @@ namespace CDEditor
 		// Which area the shared controls act on, and what each area last edited: 0 image, 1 text,
 		// 2 curved text.
 		private bool area1ON, area2ON, area3ON, area4ON;
-		private byte area1LastEditMode = 1, area2LastEditMode = 1, area3LastEditMode = 1, area4LastEditMode = 1;
+		private byte area1LastEditMode = (byte)AreaEditMode.Text, area2LastEditMode = (byte)AreaEditMode.Text, area3LastEditMode = (byte)AreaEditMode.Text, area4LastEditMode = (byte)AreaEditMode.Text;
 
 		// The four printing areas: PA1 top, PA2 left, PA3 bottom, PA4 right.
 		private PrintingArea PA1, PA2, PA3, PA4;

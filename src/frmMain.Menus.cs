@@ -526,12 +526,12 @@ namespace CDEditor
 			this.Text = frmMainTitle;
 			
 			printIntensity = printIntensityDefault;
-			saveImagesImportedOption = 0;    
+			saveImagesImportedOption = (byte)SaveImagesImported.OriginalSaving;    
 			
-			area1LastEditMode = 1;
-			area2LastEditMode = 1;
-			area3LastEditMode = 1;
-			area4LastEditMode = 1;
+			area1LastEditMode = (byte)AreaEditMode.Text;
+			area2LastEditMode = (byte)AreaEditMode.Text;
+			area3LastEditMode = (byte)AreaEditMode.Text;
+			area4LastEditMode = (byte)AreaEditMode.Text;
 
 			TXInput1.ResetContents();
 			TXInput2.ResetContents();
@@ -595,11 +595,7 @@ namespace CDEditor
 		/// </summary>
 		private string GetFileNameFromPath(string s)
 		{
-			string tmp = "";
-
-			tmp = s.Substring(s.LastIndexOf("\\")+1);
-
-			return tmp;
+			return s.Substring(s.LastIndexOf("\\")+1);
 		}
 		
 		/// <summary>
@@ -613,7 +609,7 @@ namespace CDEditor
 		{
 			if (cutOff1 < trkBCutOff.Minimum ||
 				cutOff1 > trkBCutOff.Maximum || 
-				(dithering1 != 0 && dithering1 != 1 && dithering1 != 2))
+				(dithering1 != (byte)Dithering.Threshold && dithering1 != (byte)Dithering.ErrorDiffusion && dithering1 != (byte)Dithering.EdgeDetection))
 			{
 				//Set to default parameters
 				Image1_Clear();				
@@ -621,7 +617,7 @@ namespace CDEditor
 
 			if (cutOff2 < trkBCutOff.Minimum || 
 				cutOff2 > trkBCutOff.Maximum || 
-				(dithering2 != 0 && dithering2 != 1 && dithering2 != 2))
+				(dithering2 != (byte)Dithering.Threshold && dithering2 != (byte)Dithering.ErrorDiffusion && dithering2 != (byte)Dithering.EdgeDetection))
 			{
 				//Set to default parameters
 				Image2_Clear();				
@@ -629,7 +625,7 @@ namespace CDEditor
 
 			if (cutOff3 < trkBCutOff.Minimum || 
 				cutOff3 > trkBCutOff.Maximum || 
-				(dithering3 != 0 && dithering3 != 1 && dithering3 != 2))
+				(dithering3 != (byte)Dithering.Threshold && dithering3 != (byte)Dithering.ErrorDiffusion && dithering3 != (byte)Dithering.EdgeDetection))
 			{
 				//Set to default parameters
 				Image3_Clear();				
@@ -637,7 +633,7 @@ namespace CDEditor
 
 			if (cutOff4 < trkBCutOff.Minimum || 
 				cutOff4 > trkBCutOff.Maximum || 
-				(dithering4 != 0 && dithering4 != 1 && dithering4 != 2))
+				(dithering4 != (byte)Dithering.Threshold && dithering4 != (byte)Dithering.ErrorDiffusion && dithering4 != (byte)Dithering.EdgeDetection))
 			{
 				//Set to default parameters
 				Image4_Clear();				

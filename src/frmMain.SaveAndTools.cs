@@ -484,7 +484,7 @@ namespace CDEditor
 				tBCurvedTextEdit1.Visible = false;
 				// Edit mode 0 means image; SaveFileDLP stores this value and the Edit popup tests
 				// it.
-				area1LastEditMode = 0;
+				area1LastEditMode = (byte)AreaEditMode.Image;
 				// Setting Value in code does not raise the track bar's Scroll event, so this does
 				// not mark the file dirty; a value outside the bar's Minimum..Maximum throws.
 				trkBCutOff.Value = cutOff1;
@@ -505,7 +505,7 @@ namespace CDEditor
 				btnOriginalImage2.Visible = true;
 				tBTextEdit2.Visible = false;
 				tBCurvedTextEdit2.Visible = false;
-				area2LastEditMode = 0;
+				area2LastEditMode = (byte)AreaEditMode.Image;
 				trkBCutOff.Value = cutOff2;
 				cBDithering.Text = Dither_To_String (dithering2);
 
@@ -522,7 +522,7 @@ namespace CDEditor
 				btnOriginalImage3.Visible = true;
 				tBTextEdit3.Visible = false;
 				tBCurvedTextEdit3.Visible = false;
-				area3LastEditMode = 0;
+				area3LastEditMode = (byte)AreaEditMode.Image;
 				trkBCutOff.Value = cutOff3;
 				cBDithering.Text = Dither_To_String (dithering3);
 
@@ -539,7 +539,7 @@ namespace CDEditor
 				btnOriginalImage4.Visible = true;
 				tBTextEdit4.Visible = false;
 				tBCurvedTextEdit4.Visible = false;
-				area4LastEditMode = 0;
+				area4LastEditMode = (byte)AreaEditMode.Image;
 				trkBCutOff.Value = cutOff4;
 				cBDithering.Text = Dither_To_String (dithering4);
 
@@ -579,7 +579,7 @@ namespace CDEditor
 				tBCurvedTextEdit1.Visible = false;
 				// Edit mode 1 means formatted text, the only mode in which the Edit popup enables
 				// clipboard and undo items.
-				area1LastEditMode = 1;
+				area1LastEditMode = (byte)AreaEditMode.Text;
 
 				pnImageEditTop.Visible = false;
 
@@ -597,7 +597,7 @@ namespace CDEditor
 				btnOriginalImage2.Visible = false;
 				tBTextEdit2.Visible = true;
 				tBCurvedTextEdit2.Visible = false;
-				area2LastEditMode = 1;
+				area2LastEditMode = (byte)AreaEditMode.Text;
 
 				pnImageEditTop.Visible = false;
 
@@ -613,7 +613,7 @@ namespace CDEditor
 				btnOriginalImage3.Visible = false;
 				tBTextEdit3.Visible = true;
 				tBCurvedTextEdit3.Visible = false;
-				area3LastEditMode = 1;
+				area3LastEditMode = (byte)AreaEditMode.Text;
 
 				pnImageEditTop.Visible = false;
 
@@ -629,7 +629,7 @@ namespace CDEditor
 				btnOriginalImage4.Visible = false;
 				tBTextEdit4.Visible = true;
 				tBCurvedTextEdit4.Visible = false;
-				area4LastEditMode = 1;
+				area4LastEditMode = (byte)AreaEditMode.Text;
 
 				pnImageEditTop.Visible = false;
 
@@ -669,7 +669,7 @@ namespace CDEditor
 				tBTextEdit1.Visible = false;
 				tBCurvedTextEdit1.Visible = true;
 				// Edit mode 2 means curved text.
-				area1LastEditMode = 2;
+				area1LastEditMode = (byte)AreaEditMode.CurvedText;
 
 				pnImageEditTop.Visible = false;
 
@@ -687,7 +687,7 @@ namespace CDEditor
 				btnOriginalImage2.Visible = false;
 				tBTextEdit2.Visible = false;
 				tBCurvedTextEdit2.Visible = true;
-				area2LastEditMode = 2;
+				area2LastEditMode = (byte)AreaEditMode.CurvedText;
 
 				pnImageEditTop.Visible = false;
 
@@ -703,7 +703,7 @@ namespace CDEditor
 				btnOriginalImage3.Visible = false;
 				tBTextEdit3.Visible = false;
 				tBCurvedTextEdit3.Visible = true;
-				area3LastEditMode = 2;
+				area3LastEditMode = (byte)AreaEditMode.CurvedText;
 
 				pnImageEditTop.Visible = false;
 
@@ -719,7 +719,7 @@ namespace CDEditor
 				btnOriginalImage4.Visible = false;
 				tBTextEdit4.Visible = false;
 				tBCurvedTextEdit4.Visible = true;
-				area4LastEditMode = 2;
+				area4LastEditMode = (byte)AreaEditMode.CurvedText;
 
 				pnImageEditTop.Visible = false;
 
@@ -782,7 +782,7 @@ namespace CDEditor
 		{
 			// The test checks every area, not only the first active one, and enables all seven
 			// items together when any active area is in formatted-text mode.
-			if ((area1ON && area1LastEditMode == 1) || (area2ON && area2LastEditMode == 1) || (area3ON && area3LastEditMode == 1) || (area4ON && area4LastEditMode == 1))
+			if ((area1ON && area1LastEditMode == (byte)AreaEditMode.Text) || (area2ON && area2LastEditMode == (byte)AreaEditMode.Text) || (area3ON && area3LastEditMode == (byte)AreaEditMode.Text) || (area4ON && area4LastEditMode == (byte)AreaEditMode.Text))
 			{
 				menuItemEditUndo.Enabled = true;
 				menuItemEditRedo.Enabled = true;
@@ -811,7 +811,7 @@ namespace CDEditor
 		/// </summary>
 		private void menuItemHelpHelpTopics_Click(object sender, System.EventArgs e)
 		{
-			string appDir = System.Windows.Forms.Application.StartupPath.ToString( ) + Path.DirectorySeparatorChar;
+			string appDir = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar;
 			Help.ShowHelp (this, appDir + "CDDVDPrinter.chm");
 		}
 
@@ -848,15 +848,15 @@ namespace CDEditor
 				switch (cBDithering.SelectedIndex)
 				{
 					case 0:
-						dithering1 = 0;
+						dithering1 = (byte)Dithering.Threshold;
 						trkBCutOff.Enabled = true;
 						break;
 					case 1:
-						dithering1 = 1;
+						dithering1 = (byte)Dithering.ErrorDiffusion;
 						trkBCutOff.Enabled = false;
 						break;
 					case 2:
-						dithering1 = 2;
+						dithering1 = (byte)Dithering.EdgeDetection;
 						trkBCutOff.Enabled = true;
 						break;
 				}
@@ -871,15 +871,15 @@ namespace CDEditor
 				switch (cBDithering.SelectedIndex)
 				{
 					case 0:
-						dithering2 = 0;
+						dithering2 = (byte)Dithering.Threshold;
 						trkBCutOff.Enabled = true;
 						break;
 					case 1:
-						dithering2 = 1;
+						dithering2 = (byte)Dithering.ErrorDiffusion;
 						trkBCutOff.Enabled = false;
 						break;
 					case 2:
-						dithering2 = 2;
+						dithering2 = (byte)Dithering.EdgeDetection;
 						trkBCutOff.Enabled = true;
 						break;
 				}
@@ -892,15 +892,15 @@ namespace CDEditor
 				switch (cBDithering.SelectedIndex)
 				{
 					case 0:
-						dithering3 = 0;
+						dithering3 = (byte)Dithering.Threshold;
 						trkBCutOff.Enabled = true;
 						break;
 					case 1:
-						dithering3 = 1;
+						dithering3 = (byte)Dithering.ErrorDiffusion;
 						trkBCutOff.Enabled = false;
 						break;
 					case 2:
-						dithering3 = 2;
+						dithering3 = (byte)Dithering.EdgeDetection;
 						trkBCutOff.Enabled = true;
 						break;
 				}
@@ -913,15 +913,15 @@ namespace CDEditor
 				switch (cBDithering.SelectedIndex)
 				{
 					case 0:
-						dithering4 = 0;
+						dithering4 = (byte)Dithering.Threshold;
 						trkBCutOff.Enabled = true;
 						break;
 					case 1:
-						dithering4 = 1;
+						dithering4 = (byte)Dithering.ErrorDiffusion;
 						trkBCutOff.Enabled = false;
 						break;
 					case 2:
-						dithering4 = 2;
+						dithering4 = (byte)Dithering.EdgeDetection;
 						trkBCutOff.Enabled = true;
 						break;
 				}

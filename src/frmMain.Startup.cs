@@ -408,7 +408,7 @@ namespace CDEditor
 			PA4 = new PrintingArea(AREA.Right);
 
 			// appDir ends in a separator, so file names can be appended to it directly.
-			appDir = System.Windows.Forms.Application.StartupPath.ToString() + System.IO.Path.DirectorySeparatorChar.ToString();
+			appDir = System.Windows.Forms.Application.StartupPath + System.IO.Path.DirectorySeparatorChar;
 			
 			//	LOAD SETTINGS FILE
 

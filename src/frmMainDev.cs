@@ -86,15 +86,14 @@ namespace CDEditor
 			graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 
 			// Clear Graphics
-			Color BackgroundColour = new Color();
 			// An opaque white fill wipes whatever the previous mode drew, so switching an area
 			// from image to text leaves no trace of the old picture.
-			BackgroundColour = Color.FromArgb(255,255,255,255);
+			Color BackgroundColour = Color.FromArgb(255,255,255,255);
 			SolidBrush Background = new SolidBrush(BackgroundColour);
 			graph.FillRectangle(Background, 0,0,PA1.Bmp.Width,PA1.Bmp.Height);
 
 			// Mode 1 means text and 0 means image; any other value falls through to curved text.
-			if (area1LastEditMode == 1)
+			if (area1LastEditMode == (byte)AreaEditMode.Text)
 			{
 				// The selection is collapsed before the snapshot so the selection highlight is not
 				// captured in the bitmap, then restored so the user's editing state is unchanged.
@@ -106,7 +105,7 @@ namespace CDEditor
 				}
 				// A scale of 1.0 keeps one bitmap pixel per control pixel, and DrawImageUnscaled
 				// places the snapshot at the area's top-left corner.
-				using (Bitmap snapshot = GetBitmapFromControl(TXInput1, printFormAreas, float.Parse("1.0", System.Globalization.CultureInfo.InvariantCulture)))
+				using (Bitmap snapshot = GetBitmapFromControl(TXInput1, printFormAreas, 1.0f))
 					graph.DrawImageUnscaled(snapshot, 0, 0);
 				if (originalLength > 0)
 				{
@@ -116,7 +115,7 @@ namespace CDEditor
 			}
 			else
 			{
-				if (area1LastEditMode == 0)
+				if (area1LastEditMode == (byte)AreaEditMode.Image)
 				{
 					// With no picture loaded the area stays white but is still marked as an image
 					// area.
@@ -163,13 +162,12 @@ namespace CDEditor
 			graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 
 			// Clear Graphics
-			Color BackgroundColour = new Color();
-			BackgroundColour = Color.FromArgb(255,255,255,255);
+			Color BackgroundColour = Color.FromArgb(255,255,255,255);
 			SolidBrush Background = new SolidBrush(BackgroundColour);
 			graph.FillRectangle(Background, 0,0,PA2.Bmp.Width, PA2.Bmp.Height);
 
 			// If Area 2 is text
-			if (area2LastEditMode == 1)
+			if (area2LastEditMode == (byte)AreaEditMode.Text)
 			{
 				int orig = TXInput2.Selection.Start;
 				int len = TXInput2.Selection.Length;
@@ -177,7 +175,7 @@ namespace CDEditor
 				{
 					TXInput2.Select(0, 0);
 				}
-				using (Bitmap snapshot = GetBitmapFromControl(TXInput2, printFormAreas, float.Parse("1.0", System.Globalization.CultureInfo.InvariantCulture)))
+				using (Bitmap snapshot = GetBitmapFromControl(TXInput2, printFormAreas, 1.0f))
 					graph.DrawImageUnscaled(snapshot, 0, 0);
 				if (len > 0)
 				{
@@ -187,7 +185,7 @@ namespace CDEditor
 			}
 			else
 			{
-				if (area2LastEditMode == 0)
+				if (area2LastEditMode == (byte)AreaEditMode.Image)
 				{
 					if (pBImage2.Image != null)
 						graph.DrawImageUnscaled(pBImage2.Image, 0,0);
@@ -229,12 +227,11 @@ namespace CDEditor
 			graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 
 			// Clear Graphics
-			Color BackgroundColour = new Color();
-			BackgroundColour = Color.FromArgb(255,255,255,255);
+			Color BackgroundColour = Color.FromArgb(255,255,255,255);
 			SolidBrush Background = new SolidBrush(BackgroundColour);
 			graph.FillRectangle(Background, 0,0,PA3.Bmp.Width, PA3.Bmp.Height);
 
-			if (area3LastEditMode == 1)
+			if (area3LastEditMode == (byte)AreaEditMode.Text)
 			{
 				int original = TXInput3.Selection.Start;
 				int len = TXInput3.Selection.Length;
@@ -242,7 +239,7 @@ namespace CDEditor
 				{
 					TXInput3.Select(0, 0);
 				}
-				using (Bitmap snapshot = GetBitmapFromControl(TXInput3, printFormAreas, float.Parse("1.0", System.Globalization.CultureInfo.InvariantCulture)))
+				using (Bitmap snapshot = GetBitmapFromControl(TXInput3, printFormAreas, 1.0f))
 					graph.DrawImageUnscaled(snapshot, 0, 0);
 				if (len > 0)
 				{
@@ -252,7 +249,7 @@ namespace CDEditor
 			}
 			else
 			{
-				if (area3LastEditMode == 0)
+				if (area3LastEditMode == (byte)AreaEditMode.Image)
 				{
 					if (pBImage3.Image != null)
 						graph.DrawImageUnscaled(pBImage3.Image, 0,0);
@@ -290,12 +287,11 @@ namespace CDEditor
 			graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
 
 			// Clear Graphics
-			Color BackgroundColour = new Color();
-			BackgroundColour = Color.FromArgb(255,255,255,255);
+			Color BackgroundColour = Color.FromArgb(255,255,255,255);
 			SolidBrush Background = new SolidBrush(BackgroundColour);
 			graph.FillRectangle(Background, 0,0,PA4.Bmp.Width,PA4.Bmp.Height);
 
-			if (area4LastEditMode == 1)
+			if (area4LastEditMode == (byte)AreaEditMode.Text)
 			{
 				int original = TXInput4.Selection.Start;
 				int len = TXInput4.Selection.Length;
@@ -303,7 +299,7 @@ namespace CDEditor
 				{
 					TXInput4.Select(0, 0);
 				}
-				using (Bitmap snapshot = GetBitmapFromControl(TXInput4, printFormAreas, float.Parse("1.0", System.Globalization.CultureInfo.InvariantCulture)))
+				using (Bitmap snapshot = GetBitmapFromControl(TXInput4, printFormAreas, 1.0f))
 					graph.DrawImageUnscaled(snapshot, 0, 0);
 				if (len > 0)
 				{
@@ -313,7 +309,7 @@ namespace CDEditor
 			}
 			else
 			{
-				if (area4LastEditMode == 0)
+				if (area4LastEditMode == (byte)AreaEditMode.Image)
 				{
 					if (pBImage4.Image != null)
 						graph.DrawImageUnscaled(pBImage4.Image, 0,0);
