@@ -1212,28 +1212,26 @@ namespace CDEditor
             // compared.
             sbyte num = 0x25;
             short activeSteps = 0;
-            bool localSensorState1 = false;
-            bool localSensorState2 = false;
-            bool localSensorState3 = false;
-            bool localSensorState4 = false;
-            bool localSensorState5 = false;
-            bool localSensorState6 = false;
-            bool localSensorState7 = false;
-            bool localSensorState8 = false;
-            bool localSensorState9 = false;
-            bool localSensorState10 = false;
-            // Positions map as: 1 fatal error, 4 no 24 V detected, 7 EEPROM error, 8 powered off;
-            // the other positions are read but not used here.
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref localSensorState6, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
+            bool fatalerror = false;
+            bool blockdatanotfinishedprinting = false;
+            bool carriagenothomeposition = false;
+            bool detectNo24V = false;
+            bool cartridgenotpresent = false;
+            bool carriagenotbacktohomeposition = false;
+            bool eepromerror = false;
+            bool poweroffed = false;
+            bool endofribbon = false;
+            bool detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 return false;
             }
             // Cause flags are only looked at when the fatal-error bit is set; without it the
             // revision is read whatever the other bits say.
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     // messageState puts the blank-line separator before every item except the
                     // first, so two causes come out as "A\n\nB".
@@ -1244,7 +1242,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState8)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -1253,7 +1251,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("PowerButtonOFF1") + "\n\n" + manager.GetString("PowerButtonOFF2"));
                 }
-                if (localSensorState7)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -1328,30 +1326,30 @@ namespace CDEditor
             messageString = "";
             sbyte num = 0x25;
             short activeSteps = 0;
-            bool localSensorState1 = false;
-            bool localSensorState2 = false;
-            bool localSensorState3 = false;
-            bool localSensorState4 = false;
-            bool localSensorState5 = false;
+            bool fatalerror = false;
+            bool blockdatanotfinishedprinting = false;
+            bool carriagenothomeposition = false;
+            bool detectNo24V = false;
+            bool cartridgenotpresent = false;
             // Cleared here and again before every status read, because Get_Status_Command leaves
             // it as it is when no status is acknowledged.
             carriagenotbacktohomeposition = false;
-            bool localSensorState7 = false;
-            bool localSensorState8 = false;
-            bool localSensorState9 = false;
-            bool localSensorState10 = false;
+            bool eepromerror = false;
+            bool poweroffed = false;
+            bool endofribbon = false;
+            bool detectnocd = false;
             // The carriagenotbacktohomeposition output is passed straight into the sixth position,
             // so the caller sees the value from the last status read.
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref carriagenotbacktohomeposition, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -1360,7 +1358,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState8)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -1369,7 +1367,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("PowerButtonOFF1") + "\n\n" + manager.GetString("PowerButtonOFF2"));
                 }
-                if (localSensorState7)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -1395,26 +1393,26 @@ namespace CDEditor
             }
             // Cleared again so the post-move status reflects only the printer's state after
             // homing.
-            localSensorState1 = false;
-            localSensorState2 = false;
-            localSensorState3 = false;
-            localSensorState4 = false;
-            localSensorState5 = false;
+            fatalerror = false;
+            blockdatanotfinishedprinting = false;
+            carriagenothomeposition = false;
+            detectNo24V = false;
+            cartridgenotpresent = false;
             carriagenotbacktohomeposition = false;
-            localSensorState7 = false;
-            localSensorState8 = false;
-            localSensorState9 = false;
-            localSensorState10 = false;
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref carriagenotbacktohomeposition, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
+            eepromerror = false;
+            poweroffed = false;
+            endofribbon = false;
+            detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -1423,7 +1421,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState8)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -1432,7 +1430,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("PowerButtonOFF1") + "\n\n" + manager.GetString("PowerButtonOFF2"));
                 }
-                if (localSensorState7)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -1474,26 +1472,26 @@ namespace CDEditor
             messageString = "";
             sbyte num = 0x25;
             short activeSteps = 0;
-            bool localSensorState1 = false;
-            bool localSensorState2 = false;
-            bool localSensorState3 = false;
-            bool localSensorState4 = false;
-            bool localSensorState5 = false;
+            bool fatalerror = false;
+            bool blockdatanotfinishedprinting = false;
+            bool carriagenothomeposition = false;
+            bool detectNo24V = false;
+            bool cartridgenotpresent = false;
             carriagenotbacktohomeposition = false;
-            bool localSensorState7 = false;
-            bool localSensorState8 = false;
-            bool localSensorState9 = false;
-            bool localSensorState10 = false;
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref carriagenotbacktohomeposition, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
+            bool eepromerror = false;
+            bool poweroffed = false;
+            bool endofribbon = false;
+            bool detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -1502,7 +1500,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState8)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -1511,7 +1509,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("PowerButtonOFF1") + "\n\n" + manager.GetString("PowerButtonOFF2"));
                 }
-                if (localSensorState7)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -1535,26 +1533,26 @@ namespace CDEditor
                 messageString = builder.ToString();
                 return false;
             }
-            localSensorState1 = false;
-            localSensorState2 = false;
-            localSensorState3 = false;
-            localSensorState4 = false;
-            localSensorState5 = false;
+            fatalerror = false;
+            blockdatanotfinishedprinting = false;
+            carriagenothomeposition = false;
+            detectNo24V = false;
+            cartridgenotpresent = false;
             carriagenotbacktohomeposition = false;
-            localSensorState7 = false;
-            localSensorState8 = false;
-            localSensorState9 = false;
-            localSensorState10 = false;
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref carriagenotbacktohomeposition, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
+            eepromerror = false;
+            poweroffed = false;
+            endofribbon = false;
+            detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -1574,7 +1572,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("CarriageCannotHome"));
                 }
-                if (localSensorState7)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -1583,7 +1581,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("ResetPrinter"));
                 }
-                if (localSensorState8)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -1612,17 +1610,17 @@ namespace CDEditor
                 messageString = builder.ToString();
                 return false;
             }
-            localSensorState1 = false;
-            localSensorState2 = false;
-            localSensorState3 = false;
-            localSensorState4 = false;
-            localSensorState5 = false;
+            fatalerror = false;
+            blockdatanotfinishedprinting = false;
+            carriagenothomeposition = false;
+            detectNo24V = false;
+            cartridgenotpresent = false;
             carriagenotbacktohomeposition = false;
-            localSensorState7 = false;
-            localSensorState8 = false;
-            localSensorState9 = false;
-            localSensorState10 = false;
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref carriagenotbacktohomeposition, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
+            eepromerror = false;
+            poweroffed = false;
+            endofribbon = false;
+            detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
@@ -1631,9 +1629,9 @@ namespace CDEditor
             }
             // The final status uses the same four checks as the post-home read; only when all are
             // clear does the routine succeed.
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -1651,7 +1649,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("CarriageCannotHome"));
                 }
-                if (localSensorState7)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -1660,7 +1658,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("ResetPrinter"));
                 }
-                if (localSensorState8)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -1697,26 +1695,23 @@ namespace CDEditor
             messageString = "";
             sbyte num = 0x25;
             short activeSteps = 0;
-            bool localSensorState1 = false;
-            bool localSensorState2 = false;
-            bool localSensorState3 = false;
-            bool localSensorState4 = false;
-            bool localSensorState7 = false;
-            bool localSensorState8 = false;
-            bool localSensorState9 = false;
-            // Positions map as: 1 fatal error, 4 no 24 V, 5 cartridge missing (the caller's
-            // variable), 7 carriage cannot home, 8 EEPROM error, 9 powered off, then ribbon end
-            // and no disc (the caller's variables).
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref cartridgenotpresent, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref endofribbon, ref detectnocd, ref activeSteps);
+            bool fatalerror = false;
+            bool blockdatanotfinishedprinting = false;
+            bool carriagenothomeposition = false;
+            bool detectNo24V = false;
+            bool carriagenotbacktohomeposition = false;
+            bool eepromerror = false;
+            bool poweroffed = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -1725,7 +1720,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState7)
+                if (carriagenotbacktohomeposition)
                 {
                     if (messageState)
                     {
@@ -1734,7 +1729,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("CarriageCannotHome"));
                 }
-                if (localSensorState8)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -1743,7 +1738,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("ResetPrinter"));
                 }
-                if (localSensorState9)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -1780,23 +1775,23 @@ namespace CDEditor
             }
             // The caller's three flags are not reset here; the acknowledged status below
             // overwrites them, because HandleReadACKNAKStatus assigns every flag together.
-            localSensorState1 = false;
-            localSensorState2 = false;
-            localSensorState3 = false;
-            localSensorState4 = false;
-            localSensorState7 = false;
-            localSensorState8 = false;
-            localSensorState9 = false;
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref cartridgenotpresent, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref endofribbon, ref detectnocd, ref activeSteps);
+            fatalerror = false;
+            blockdatanotfinishedprinting = false;
+            carriagenothomeposition = false;
+            detectNo24V = false;
+            carriagenotbacktohomeposition = false;
+            eepromerror = false;
+            poweroffed = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -1807,7 +1802,7 @@ namespace CDEditor
                 }
                 // Cartridge and ribbon reports are suppressed when power is missing (no 24 V or
                 // powered off), because those flags follow from the power fault.
-                if (cartridgenotpresent && !localSensorState4 && !localSensorState9)
+                if (cartridgenotpresent && !detectNo24V && !poweroffed)
                 {
                     if (messageState)
                     {
@@ -1816,7 +1811,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("CartridgeNotDetected1") + "\n" + manager.GetString("CartridgeNotDetected2"));
                 }
-                if (localSensorState7)
+                if (carriagenotbacktohomeposition)
                 {
                     if (messageState)
                     {
@@ -1825,7 +1820,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("CarriageCannotHome"));
                 }
-                if (localSensorState8)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -1834,7 +1829,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("ResetPrinter"));
                 }
-                if (localSensorState9)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -1845,7 +1840,7 @@ namespace CDEditor
                 }
                 // Same suppression as for the cartridge: a ribbon end is only reported when power
                 // is present.
-                if (endofribbon && !localSensorState4 && !localSensorState9)
+                if (endofribbon && !detectNo24V && !poweroffed)
                 {
                     if (messageState)
                     {
@@ -1890,28 +1885,26 @@ namespace CDEditor
             messageString = "";
             sbyte num = 0x25;
             short activeSteps = 0;
-            bool localSensorState1 = false;
-            bool localSensorState2 = false;
-            bool localSensorState3 = false;
-            bool localSensorState4 = false;
-            bool localSensorState5 = false;
-            bool localSensorState6 = false;
+            bool fatalerror = false;
+            bool blockdatanotfinishedprinting = false;
+            bool carriagenothomeposition = false;
+            bool detectNo24V = false;
+            bool cartridgenotpresent = false;
+            bool carriagenotbacktohomeposition = false;
             eepromerror = false;
-            bool localSensorState8 = false;
-            bool localSensorState9 = false;
-            bool localSensorState10 = false;
-            // Positions map as: 1 fatal error, 4 no 24 V, 6 carriage cannot home, 7 EEPROM error
-            // (the caller's variable), 8 powered off.
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref localSensorState6, ref eepromerror, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
+            bool poweroffed = false;
+            bool endofribbon = false;
+            bool detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -1920,7 +1913,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState8)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -1937,7 +1930,7 @@ namespace CDEditor
                 messageString = "";
                 // A carriage that cannot home gives false with an empty message, so the caller
                 // shows nothing for this case.
-                if (localSensorState6)
+                if (carriagenotbacktohomeposition)
                 {
                     return false;
                 }
@@ -1950,26 +1943,26 @@ namespace CDEditor
                 messageString = builder.ToString();
                 return false;
             }
-            localSensorState1 = false;
-            localSensorState2 = false;
-            localSensorState3 = false;
-            localSensorState4 = false;
-            localSensorState5 = false;
-            localSensorState6 = false;
+            fatalerror = false;
+            blockdatanotfinishedprinting = false;
+            carriagenothomeposition = false;
+            detectNo24V = false;
+            cartridgenotpresent = false;
+            carriagenotbacktohomeposition = false;
             eepromerror = false;
-            localSensorState8 = false;
-            localSensorState9 = false;
-            localSensorState10 = false;
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref localSensorState6, ref eepromerror, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
+            poweroffed = false;
+            endofribbon = false;
+            detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -1989,7 +1982,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("ResetPrinter"));
                 }
-                if (localSensorState8)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -2004,7 +1997,7 @@ namespace CDEditor
                     return false;
                 }
                 messageString = "";
-                if (localSensorState6)
+                if (carriagenotbacktohomeposition)
                 {
                     return false;
                 }
@@ -2029,28 +2022,26 @@ namespace CDEditor
             messageString = "";
             sbyte num = 0x25;
             short activeSteps = 0;
-            bool localSensorState1 = false;
-            bool localSensorState2 = false;
-            bool localSensorState3 = false;
-            bool localSensorState4 = false;
-            bool localSensorState5 = false;
-            bool localSensorState6 = false;
-            bool localSensorState7 = false;
-            bool localSensorState8 = false;
-            bool localSensorState9 = false;
-            bool localSensorState10 = false;
-            // Positions map as: 1 fatal, 4 no 24 V, 6 carriage cannot home, 7 EEPROM error, 8
-            // powered off.
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref localSensorState6, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
+            bool fatalerror = false;
+            bool blockdatanotfinishedprinting = false;
+            bool carriagenothomeposition = false;
+            bool detectNo24V = false;
+            bool cartridgenotpresent = false;
+            bool carriagenotbacktohomeposition = false;
+            bool eepromerror = false;
+            bool poweroffed = false;
+            bool endofribbon = false;
+            bool detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -2061,7 +2052,7 @@ namespace CDEditor
                 }
                 // The powered-off flag adds the power-button text, both before and after the
                 // write.
-                if (localSensorState8)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -2078,7 +2069,7 @@ namespace CDEditor
                 messageString = "";
                 // A fatal status whose only cause is the sixth flag returns false with an empty
                 // message, so the write is never sent.
-                if (localSensorState6)
+                if (carriagenotbacktohomeposition)
                 {
                     return false;
                 }
@@ -2092,26 +2083,26 @@ namespace CDEditor
                 messageString = builder.ToString();
                 return false;
             }
-            localSensorState1 = false;
-            localSensorState2 = false;
-            localSensorState3 = false;
-            localSensorState4 = false;
-            localSensorState5 = false;
-            localSensorState6 = false;
-            localSensorState7 = false;
-            localSensorState8 = false;
-            localSensorState9 = false;
-            localSensorState10 = false;
-            num = USBComms.Get_Status_Command(ref localSensorState1, ref localSensorState2, ref localSensorState3, ref localSensorState4, ref localSensorState5, ref localSensorState6, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref activeSteps);
+            fatalerror = false;
+            blockdatanotfinishedprinting = false;
+            carriagenothomeposition = false;
+            detectNo24V = false;
+            cartridgenotpresent = false;
+            carriagenotbacktohomeposition = false;
+            eepromerror = false;
+            poweroffed = false;
+            endofribbon = false;
+            detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState1)
+            if (fatalerror)
             {
-                if (localSensorState4)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -2120,7 +2111,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState8)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -2131,7 +2122,7 @@ namespace CDEditor
                 }
                 // The EEPROM error flag adds the reset text only after the write; the pre-check
                 // does not test it.
-                if (localSensorState7)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -2147,7 +2138,7 @@ namespace CDEditor
                     return false;
                 }
                 messageString = "";
-                if (localSensorState6)
+                if (carriagenotbacktohomeposition)
                 {
                     return false;
                 }
@@ -2526,20 +2517,17 @@ namespace CDEditor
             messageString = "";
             sbyte num = 0x25;
             short activeSteps = 0;
-            bool localSensorState4 = false;
+            bool fatalerror = false;
             blockdatanotfinishedprinting = false;
             carriagenothomeposition = false;
-            bool localSensorState7 = false;
+            bool detectNo24V = false;
             cartridgenotpresent = false;
             carriagenotbacktohomeposition = false;
-            bool localSensorState8 = false;
-            bool localSensorState9 = false;
+            bool eepromerror = false;
+            bool poweroffed = false;
             endofribbon = false;
-            bool localSensorState10 = false;
-            // Positions map as: 1 fatal (local 4), print unfinished, carriage not home, no 24 V
-            // (local 7), cartridge missing, carriage cannot home, EEPROM error (local 8), powered
-            // off (local 9), ribbon end, no disc (local 10).
-            num = USBComms.Get_Status_Command(ref localSensorState4, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref localSensorState7, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref localSensorState8, ref localSensorState9, ref endofribbon, ref localSensorState10, ref activeSteps);
+            bool detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
@@ -2549,9 +2537,9 @@ namespace CDEditor
             // With the fatal bit set, known causes become text; without it, only a carriage that
             // is not home blocks the print, silently, and the caller then reports it from the
             // carriagenothomeposition flag.
-            if (localSensorState4)
+            if (fatalerror)
             {
-                if (localSensorState7)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -2560,7 +2548,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState8)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -2569,7 +2557,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("ResetPrinter"));
                 }
-                if (localSensorState9)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -2584,7 +2572,7 @@ namespace CDEditor
                 {
                     messageState = true;
                 }
-                if (localSensorState10)
+                if (detectnocd)
                 {
                     if (messageState)
                     {
@@ -2652,26 +2640,26 @@ namespace CDEditor
                     return false;
                 // Cleared so this pass's status does not carry over flags from the pre-check or
                 // from the previous pass.
-                localSensorState4 = false;
+                fatalerror = false;
                 blockdatanotfinishedprinting = false;
                 carriagenothomeposition = false;
-                localSensorState7 = false;
+                detectNo24V = false;
                 cartridgenotpresent = false;
                 carriagenotbacktohomeposition = false;
-                localSensorState8 = false;
-                localSensorState9 = false;
+                eepromerror = false;
+                poweroffed = false;
                 endofribbon = false;
-                localSensorState10 = false;
-                num = USBComms.Get_Status_Command(ref localSensorState4, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref localSensorState7, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref localSensorState8, ref localSensorState9, ref endofribbon, ref localSensorState10, ref activeSteps);
+                detectnocd = false;
+                num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
                 if (num == -1)
                 {
                     builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                     messageString = builder.ToString();
                     return false;
                 }
-                if (localSensorState4)
+                if (fatalerror)
                 {
-                    if (localSensorState7)
+                    if (detectNo24V)
                     {
                         if (messageState)
                         {
@@ -2680,7 +2668,7 @@ namespace CDEditor
                         messageState = true;
                         builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                     }
-                    if (localSensorState8)
+                    if (eepromerror)
                     {
                         if (messageState)
                         {
@@ -2689,7 +2677,7 @@ namespace CDEditor
                         messageState = true;
                         builder.Append(manager.GetString("ResetPrinter"));
                     }
-                    if (localSensorState9)
+                    if (poweroffed)
                     {
                         if (messageState)
                         {
@@ -2702,7 +2690,7 @@ namespace CDEditor
                     {
                         messageState = true;
                     }
-                    if (localSensorState10)
+                    if (detectnocd)
                     {
                         if (messageState)
                         {
@@ -2767,29 +2755,26 @@ namespace CDEditor
             messageString = "";
             sbyte num = 0x25;
             short activeSteps = 0;
-            bool localSensorState4 = false;
+            bool fatalerror = false;
             blockdatanotfinishedprinting = false;
             carriagenothomeposition = false;
-            bool localSensorState7 = false;
-            bool localSensorState8 = false;
+            bool detectNo24V = false;
+            bool cartridgenotpresent = false;
             carriagenotbacktohomeposition = false;
-            bool localSensorState9 = false;
-            bool localSensorState10 = false;
-            bool localSensorState11 = false;
-            bool localSensorState12 = false;
-            // Positions map as: 1 fatal (local 4), print unfinished, carriage not home, no 24 V
-            // (local 7), cartridge (local 8), carriage cannot home, EEPROM (local 9), powered off
-            // (local 10), ribbon (local 11), no disc (local 12).
-            num = USBComms.Get_Status_Command(ref localSensorState4, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref localSensorState7, ref localSensorState8, ref carriagenotbacktohomeposition, ref localSensorState9, ref localSensorState10, ref localSensorState11, ref localSensorState12, ref activeSteps);
+            bool eepromerror = false;
+            bool poweroffed = false;
+            bool endofribbon = false;
+            bool detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState4)
+            if (fatalerror)
             {
-                if (localSensorState7)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -2798,7 +2783,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState9)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -2807,7 +2792,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("ResetPrinter"));
                 }
-                if (localSensorState10)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -3161,20 +3146,17 @@ namespace CDEditor
             messageString = "";
             sbyte num = 0x25;
             rotationSteps = 0;
-            bool localSensorState2 = false;
+            bool fatalerror = false;
             blockdatanotfinishedprinting = false;
             carriagenothomeposition = false;
-            bool localSensorState5 = false;
+            bool detectNo24V = false;
             cartridgenotpresent = false;
             carriagenotbacktohomeposition = false;
-            bool localSensorState6 = false;
-            bool localSensorState7 = false;
+            bool eepromerror = false;
+            bool poweroffed = false;
             endofribbon = false;
-            bool localSensorState8 = false;
-            // Positions map as: 1 fatal (local 2), print unfinished, carriage not home, no 24 V
-            // (local 5), cartridge missing, carriage cannot home, EEPROM (local 6), powered off
-            // (local 7), ribbon end, no disc (local 8); rotationSteps receives the step count.
-            num = USBComms.Get_Status_Command(ref localSensorState2, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref localSensorState5, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref localSensorState6, ref localSensorState7, ref endofribbon, ref localSensorState8, ref rotationSteps);
+            bool detectnocd = false;
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref rotationSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
@@ -3183,7 +3165,7 @@ namespace CDEditor
             }
             // Fatal with unfinished print data or remaining rotation steps stops the move before
             // any text is built; a non-fatal status blocks only when the carriage is not at home.
-            if (localSensorState2)
+            if (fatalerror)
             {
                 if (blockdatanotfinishedprinting)
                 {
@@ -3195,7 +3177,7 @@ namespace CDEditor
                 {
                     return false;
                 }
-                if (localSensorState5)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -3204,7 +3186,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState6)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -3213,7 +3195,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("ResetPrinter"));
                 }
-                if (localSensorState7)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -3228,7 +3210,7 @@ namespace CDEditor
                 {
                     messageState = true;
                 }
-                if (localSensorState8)
+                if (detectnocd)
                 {
                     if (messageState)
                     {
@@ -3261,19 +3243,19 @@ namespace CDEditor
                 messageString = builder.ToString();
                 return false;
             }
-            localSensorState2 = false;
+            fatalerror = false;
             blockdatanotfinishedprinting = false;
             carriagenothomeposition = false;
-            localSensorState5 = false;
+            detectNo24V = false;
             cartridgenotpresent = false;
             carriagenotbacktohomeposition = false;
-            localSensorState6 = false;
-            localSensorState7 = false;
+            eepromerror = false;
+            poweroffed = false;
             endofribbon = false;
-            localSensorState8 = false;
+            detectnocd = false;
             // rotationSteps is overwritten by this read, so the caller sees the count after the
             // move and not the one from before it.
-            num = USBComms.Get_Status_Command(ref localSensorState2, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref localSensorState5, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref localSensorState6, ref localSensorState7, ref endofribbon, ref localSensorState8, ref rotationSteps);
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref rotationSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
@@ -3282,9 +3264,9 @@ namespace CDEditor
             }
             // After the move only the fatal-with-cause cases fail; a non-zero step count on its
             // own no longer blocks.
-            if (localSensorState2)
+            if (fatalerror)
             {
-                if (localSensorState5)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -3293,7 +3275,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState6)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -3302,7 +3284,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("ResetPrinter"));
                 }
-                if (localSensorState7)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -3315,7 +3297,7 @@ namespace CDEditor
                 {
                     messageState = true;
                 }
-                if (localSensorState8)
+                if (detectnocd)
                 {
                     if (messageState)
                     {
@@ -3404,29 +3386,26 @@ namespace CDEditor
             messageString = "";
             sbyte num = 0x25;
             short activeSteps = 0;
-            bool localSensorState2 = false;
-            bool localSensorState4 = false;
+            bool fatalerror = false;
+            bool blockdatanotfinishedprinting = false;
             carriagenothomeposition = false;
-            bool localSensorState5 = false;
-            bool localSensorState7 = false;
-            bool localSensorState8 = false;
-            bool localSensorState9 = false;
-            bool localSensorState10 = false;
-            bool localSensorState11 = false;
+            bool detectNo24V = false;
+            bool cartridgenotpresent = false;
+            bool carriagenotbacktohomeposition = false;
+            bool eepromerror = false;
+            bool poweroffed = false;
+            bool endofribbon = false;
             detectnocd = false;
-            // Positions map as: 1 fatal (local 2), print unfinished (local 4), carriage not home,
-            // no 24 V (local 5), cartridge (local 7), carriage cannot home (local 8), EEPROM
-            // (local 9), powered off (local 10), ribbon (local 11), no disc.
-            num = USBComms.Get_Status_Command(ref localSensorState2, ref localSensorState4, ref carriagenothomeposition, ref localSensorState5, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref localSensorState11, ref detectnocd, ref activeSteps);
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState2)
+            if (fatalerror)
             {
-                if (localSensorState5)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -3435,7 +3414,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState10)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -3444,7 +3423,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("PowerButtonOFF1") + "\n\n" + manager.GetString("PowerButtonOFF2"));
                 }
-                if (localSensorState9)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -3472,17 +3451,17 @@ namespace CDEditor
                 messageString = builder.ToString();
                 return false;
             }
-            localSensorState2 = false;
-            localSensorState4 = false;
+            fatalerror = false;
+            blockdatanotfinishedprinting = false;
             carriagenothomeposition = false;
-            localSensorState5 = false;
-            localSensorState7 = false;
-            localSensorState8 = false;
-            localSensorState9 = false;
-            localSensorState10 = false;
-            localSensorState11 = false;
+            detectNo24V = false;
+            cartridgenotpresent = false;
+            carriagenotbacktohomeposition = false;
+            eepromerror = false;
+            poweroffed = false;
+            endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref localSensorState2, ref localSensorState4, ref carriagenothomeposition, ref localSensorState5, ref localSensorState7, ref localSensorState8, ref localSensorState9, ref localSensorState10, ref localSensorState11, ref detectnocd, ref activeSteps);
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
@@ -3493,9 +3472,9 @@ namespace CDEditor
             // caller reads.
             messageState = false;
             builder.Remove(0, builder.Length);
-            if (localSensorState2)
+            if (fatalerror)
             {
-                if (localSensorState5)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -3504,7 +3483,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState10)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -3513,7 +3492,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("PowerButtonOFF1") + "\n\n" + manager.GetString("PowerButtonOFF2"));
                 }
-                if (localSensorState9)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -3580,29 +3559,26 @@ namespace CDEditor
             messageString = "";
             sbyte num = 0x25;
             short activeSteps = 0;
-            bool localSensorState2 = false;
-            bool localSensorState4 = false;
-            bool localSensorState5 = false;
-            bool localSensorState7 = false;
+            bool fatalerror = false;
+            bool blockdatanotfinishedprinting = false;
+            bool carriagenothomeposition = false;
+            bool detectNo24V = false;
             cartridgenotpresent = false;
             carriagenotbacktohomeposition = false;
-            bool localSensorState8 = false;
-            bool localSensorState10 = false;
+            bool eepromerror = false;
+            bool poweroffed = false;
             endofribbon = false;
             detectnocd = false;
-            // Positions map as: 1 fatal (local 2), print unfinished (local 4), carriage not home
-            // (local 5), no 24 V (local 7), cartridge missing, carriage cannot home, EEPROM (local
-            // 8), powered off (local 10), ribbon end, no disc.
-            num = USBComms.Get_Status_Command(ref localSensorState2, ref localSensorState4, ref localSensorState5, ref localSensorState7, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref localSensorState8, ref localSensorState10, ref endofribbon, ref detectnocd, ref activeSteps);
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
-            if (localSensorState2)
+            if (fatalerror)
             {
-                if (localSensorState7)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -3611,7 +3587,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState10)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -3620,7 +3596,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("PowerButtonOFF1") + "\n\n" + manager.GetString("PowerButtonOFF2"));
                 }
-                if (localSensorState8)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
@@ -3647,17 +3623,17 @@ namespace CDEditor
                 messageString = builder.ToString();
                 return false;
             }
-            localSensorState2 = false;
-            localSensorState4 = false;
-            localSensorState5 = false;
-            localSensorState7 = false;
+            fatalerror = false;
+            blockdatanotfinishedprinting = false;
+            carriagenothomeposition = false;
+            detectNo24V = false;
             cartridgenotpresent = false;
             carriagenotbacktohomeposition = false;
-            localSensorState8 = false;
-            localSensorState10 = false;
+            eepromerror = false;
+            poweroffed = false;
             endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref localSensorState2, ref localSensorState4, ref localSensorState5, ref localSensorState7, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref localSensorState8, ref localSensorState10, ref endofribbon, ref detectnocd, ref activeSteps);
+            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
             if (num == -1)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
@@ -3668,9 +3644,9 @@ namespace CDEditor
             // the status read after the finish command.
             messageState = false;
             builder.Remove(0, builder.Length);
-            if (localSensorState2)
+            if (fatalerror)
             {
-                if (localSensorState7)
+                if (detectNo24V)
                 {
                     if (messageState)
                     {
@@ -3679,7 +3655,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("MainSwitchOFF1") + "\n\n" + manager.GetString("MainSwitchOFF2"));
                 }
-                if (localSensorState10)
+                if (poweroffed)
                 {
                     if (messageState)
                     {
@@ -3688,7 +3664,7 @@ namespace CDEditor
                     messageState = true;
                     builder.Append(manager.GetString("PowerButtonOFF1") + "\n\n" + manager.GetString("PowerButtonOFF2"));
                 }
-                if (localSensorState8)
+                if (eepromerror)
                 {
                     if (messageState)
                     {
