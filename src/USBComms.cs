@@ -1085,36 +1085,32 @@ namespace CDEditor
         /// </summary>
         private static sbyte Reinitialize_Status_Command()
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_ReinitializeStatus();
+                writeResult = USBComms.Send_ReinitializeStatus();
                 // A write failure means the pipe could not be opened or written, and resending
                 // would not help, so the loop is left without retrying.
-                if (!USBComms.HandleWrite(num2, "Send_ReinitializeStatus()"))
+                if (!USBComms.HandleWrite(writeResult, "Send_ReinitializeStatus()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
+                readResult = USBComms.Read_ACKNAK();
                 // Only an acknowledgement reply (6) breaks out; a refusal, a bad header or a read
                 // error counts as a failed attempt.
-                if (USBComms.HandleReadACKNAK(num4, "Send_ReinitializeStatus()"))
+                if (USBComms.HandleReadACKNAK(readResult, "Send_ReinitializeStatus()"))
                 {
                     break;
                 }
-                // num1 is assigned only on the failure path, and the while condition reads it only
-                // after this assignment. Three failures give num3 values 1, 2, 3 and the loop
-                // ends.
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                // Three failures give attempts values 1, 2, 3 and the loop ends.
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            // num3 reaches 3 only after three failed replies; a break on any attempt leaves it at
+            while (attempts < 3);
+            // attempts reaches 3 only after three failed replies; a break on any attempt leaves it at
             // 0, 1 or 2.
-            if (num3 == 3)
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -1127,31 +1123,29 @@ namespace CDEditor
         /// </summary>
         private static sbyte GetFWRevision_Command(ref byte majRev, ref byte minRev)
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             // Reset on every call, so a value left in the caller's variables never survives a
             // failed read.
             majRev = 2;
             minRev = 0;
-            byte num1;
             do
             {
-                num2 = USBComms.Send_GetFWRevision();
-                if (!USBComms.HandleWrite(num2, "Send_GetFWRevision()"))
+                writeResult = USBComms.Send_GetFWRevision();
+                if (!USBComms.HandleWrite(writeResult, "Send_GetFWRevision()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_FWRevision(ref majRev, ref minRev);
-                if (USBComms.HandleRead_FWRevision(num4, "Send_GetFWRevision()", ref majRev, ref minRev))
+                readResult = USBComms.Read_FWRevision(ref majRev, ref minRev);
+                if (USBComms.HandleRead_FWRevision(readResult, "Send_GetFWRevision()", ref majRev, ref minRev))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -1165,29 +1159,27 @@ namespace CDEditor
         /// </summary>
         private static sbyte GetRibbonType_Command(ref byte ribbonType)
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             // The value stays 4 only when no acknowledged ribbon reply was read.
             ribbonType = 4;
-            byte num1;
             do
             {
-                num2 = USBComms.Send_GetRibbonType();
-                if (!USBComms.HandleWrite(num2, "Send_GetRibbonType()"))
+                writeResult = USBComms.Send_GetRibbonType();
+                if (!USBComms.HandleWrite(writeResult, "Send_GetRibbonType()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_RibbonType(ref ribbonType);
-                if (USBComms.HandleRead_RibbonType(num4, "Send_GetRibbonType()", ref ribbonType))
+                readResult = USBComms.Read_RibbonType(ref ribbonType);
+                if (USBComms.HandleRead_RibbonType(readResult, "Send_GetRibbonType()", ref ribbonType))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -1283,27 +1275,25 @@ namespace CDEditor
         /// </summary>
         private static sbyte Carriage_Home_Command()
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_CarriageHome();
-                if (!USBComms.HandleWrite(num2, "Send_CarriageHome()"))
+                writeResult = USBComms.Send_CarriageHome();
+                if (!USBComms.HandleWrite(writeResult, "Send_CarriageHome()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
-                if (USBComms.HandleReadACKNAK(num4, "Send_CarriageHome()"))
+                readResult = USBComms.Read_ACKNAK();
+                if (USBComms.HandleReadACKNAK(readResult, "Send_CarriageHome()"))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -2152,27 +2142,25 @@ namespace CDEditor
         /// </summary>
         private static sbyte Test_Sensors_Command()
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_Test_Sensors();
-                if (!USBComms.HandleWrite(num2, "Send_Test_Sensors()"))
+                writeResult = USBComms.Send_Test_Sensors();
+                if (!USBComms.HandleWrite(writeResult, "Send_Test_Sensors()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
-                if (USBComms.HandleReadACKNAK(num4, "Send_Test_Sensors()"))
+                readResult = USBComms.Read_ACKNAK();
+                if (USBComms.HandleReadACKNAK(readResult, "Send_Test_Sensors()"))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -2318,9 +2306,9 @@ namespace CDEditor
         /// </summary>
         private static sbyte Get_Status_Command(ref bool fatalerror, ref bool blockdatanotfinishedprinting, ref bool carriagenothomeposition, ref bool detectNo24V, ref bool cartridgenotpresent, ref bool carriagenotbacktohomeposition, ref bool eepromerror, ref bool poweroffed, ref bool endofribbon, ref bool detectnocd, ref short rotationSteps)
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             // Read_Status writes the status and error bytes only on an acknowledged reply; the
             // flag decoding only uses them in that case.
             byte statusByte = 0;
@@ -2328,26 +2316,24 @@ namespace CDEditor
             // Cleared up front, so a failed status leaves a step count of 0 and not the caller's
             // old value.
             rotationSteps = 0;
-            byte num1;
             do
             {
-                num2 = USBComms.Send_RequestStatus();
-                if (!USBComms.HandleWrite(num2, "Send_RequestStatus()"))
+                writeResult = USBComms.Send_RequestStatus();
+                if (!USBComms.HandleWrite(writeResult, "Send_RequestStatus()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_Status(ref statusByte, ref errorByte, ref rotationSteps);
+                readResult = USBComms.Read_Status(ref statusByte, ref errorByte, ref rotationSteps);
                 // Status and error bytes pass through by ref only so that the decoder can read
                 // them.
-                if (USBComms.HandleReadACKNAKStatus(num4, "Send_RequestStatus()", ref statusByte, ref errorByte, ref rotationSteps, ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd))
+                if (USBComms.HandleReadACKNAKStatus(readResult, "Send_RequestStatus()", ref statusByte, ref errorByte, ref rotationSteps, ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -2360,27 +2346,25 @@ namespace CDEditor
         /// </summary>
         private static sbyte SetPrintInformation_Command(uint datasize, short startpos, short Ton1, short Toff1, short Ton2, short Toff2, short Ton3, short Toff3, short restTime)
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_SetPrintInformation(datasize, startpos, Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime);
-                if (!USBComms.HandleWrite(num2, "Send_SetPrintInformation(datasize,(short)(startpos),Ton1,Toff1,Ton2,Toff2,Ton3,Toff3)"))
+                writeResult = USBComms.Send_SetPrintInformation(datasize, startpos, Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime);
+                if (!USBComms.HandleWrite(writeResult, "Send_SetPrintInformation(datasize,(short)(startpos),Ton1,Toff1,Ton2,Toff2,Ton3,Toff3)"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
-                if (USBComms.HandleReadACKNAK(num4, "Send_SetPrintInformation(datasize,(short)(startpos),Ton1,Toff1,Ton2,Toff2,Ton3,Toff3)"))
+                readResult = USBComms.Read_ACKNAK();
+                if (USBComms.HandleReadACKNAK(readResult, "Send_SetPrintInformation(datasize,(short)(startpos),Ton1,Toff1,Ton2,Toff2,Ton3,Toff3)"))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -2392,27 +2376,25 @@ namespace CDEditor
         /// </summary>
         private static sbyte VerifyEEprom_Command()
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_VerifyEEProm();
-                if (!USBComms.HandleWrite(num2, "Send_VerifyEEProm()"))
+                writeResult = USBComms.Send_VerifyEEProm();
+                if (!USBComms.HandleWrite(writeResult, "Send_VerifyEEProm()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
-                if (USBComms.HandleReadACKNAK(num4, "Send_VerifyEEProm()"))
+                readResult = USBComms.Read_ACKNAK();
+                if (USBComms.HandleReadACKNAK(readResult, "Send_VerifyEEProm()"))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -2425,27 +2407,25 @@ namespace CDEditor
         /// </summary>
         private static sbyte WriteEEpromData_Command(byte startAddress, byte numBytes, byte[] writeValues)
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_WriteEEpromData(startAddress, numBytes, writeValues);
-                if (!USBComms.HandleWrite(num2, "Send_WriteEEpromData()"))
+                writeResult = USBComms.Send_WriteEEpromData(startAddress, numBytes, writeValues);
+                if (!USBComms.HandleWrite(writeResult, "Send_WriteEEpromData()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
-                if (USBComms.HandleReadACKNAK(num4, "Send_WriteEEpromData()"))
+                readResult = USBComms.Read_ACKNAK();
+                if (USBComms.HandleReadACKNAK(readResult, "Send_WriteEEpromData()"))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -2458,27 +2438,25 @@ namespace CDEditor
         /// </summary>
         static sbyte StartPrint_Command()
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_StartPrint();
-                if (!USBComms.HandleWrite(num2, "Send_StartPrint()"))
+                writeResult = USBComms.Send_StartPrint();
+                if (!USBComms.HandleWrite(writeResult, "Send_StartPrint()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
-                if (USBComms.HandleReadACKNAK(num4, "Send_StartPrint()"))
+                readResult = USBComms.Read_ACKNAK();
+                if (USBComms.HandleReadACKNAK(readResult, "Send_StartPrint()"))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -3049,27 +3027,25 @@ namespace CDEditor
         /// </summary>
         private static sbyte DemoPrint_Command(short Ton1, short Toff1, short Ton2, short Toff2, short Ton3, short Toff3)
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_DemoPrint(Ton1, Toff1, Ton2, Toff2, Ton3, Toff3);
-                if (!USBComms.HandleWrite(num2, "Send_DemoPrint()"))
+                writeResult = USBComms.Send_DemoPrint(Ton1, Toff1, Ton2, Toff2, Ton3, Toff3);
+                if (!USBComms.HandleWrite(writeResult, "Send_DemoPrint()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
-                if (USBComms.HandleReadACKNAK(num4, "Send_DemoPrint()"))
+                readResult = USBComms.Read_ACKNAK();
+                if (USBComms.HandleReadACKNAK(readResult, "Send_DemoPrint()"))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -3103,27 +3079,25 @@ namespace CDEditor
         /// </summary>
         private static sbyte Rotation_Command(byte blockPositionNow, byte blockToPrintNext)
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_Rotate(blockPositionNow, blockToPrintNext);
-                if (!USBComms.HandleWrite(num2, "Send_Rotate(blockPositionNow, blockToPrintNext)"))
+                writeResult = USBComms.Send_Rotate(blockPositionNow, blockToPrintNext);
+                if (!USBComms.HandleWrite(writeResult, "Send_Rotate(blockPositionNow, blockToPrintNext)"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
-                if (USBComms.HandleReadACKNAK(num4, "Send_Rotate(blockPositionNow, blockToPrintNext)"))
+                readResult = USBComms.Read_ACKNAK();
+                if (USBComms.HandleReadACKNAK(readResult, "Send_Rotate(blockPositionNow, blockToPrintNext)"))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -3342,27 +3316,25 @@ namespace CDEditor
         /// </summary>
         private static sbyte Change_Cartridge_Start_Command()
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_ChangeCartridge();
-                if (!USBComms.HandleWrite(num2, "Send_ChangeCartridge()"))
+                writeResult = USBComms.Send_ChangeCartridge();
+                if (!USBComms.HandleWrite(writeResult, "Send_ChangeCartridge()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
-                if (USBComms.HandleReadACKNAK(num4, "Send_ChangeCartridge()"))
+                readResult = USBComms.Read_ACKNAK();
+                if (USBComms.HandleReadACKNAK(readResult, "Send_ChangeCartridge()"))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
@@ -3516,27 +3488,25 @@ namespace CDEditor
         /// </summary>
         private static sbyte Change_Cartridge_Finish_Command()
         {
-            sbyte num2 = -99;
-            sbyte num4 = -99;
-            byte num3 = 0;
-            byte num1;
+            sbyte writeResult = -99;
+            sbyte readResult = -99;
+            byte attempts = 0;
             do
             {
-                num2 = USBComms.Send_ChangeCartridgeFinish();
-                if (!USBComms.HandleWrite(num2, "Send_ChangeCartridgeFinish()"))
+                writeResult = USBComms.Send_ChangeCartridgeFinish();
+                if (!USBComms.HandleWrite(writeResult, "Send_ChangeCartridgeFinish()"))
                 {
                     return -1;
                 }
-                num4 = USBComms.Read_ACKNAK();
-                if (USBComms.HandleReadACKNAK(num4, "Send_ChangeCartridgeFinish()"))
+                readResult = USBComms.Read_ACKNAK();
+                if (USBComms.HandleReadACKNAK(readResult, "Send_ChangeCartridgeFinish()"))
                 {
                     break;
                 }
-                num1 = (byte)(num3 + 1);
-                num3 = num1;
+                attempts++;
             }
-            while (((byte)num1) < 3);
-            if (num3 == 3)
+            while (attempts < 3);
+            if (attempts == 3)
             {
                 return -1;
             }
