@@ -3666,18 +3666,18 @@ namespace CDEditor
         public static sbyte Read_FWRevision(ref byte majRev, ref byte minRev)
         {
             byte[] pcIoRBuffer = new byte[4];
-            sbyte num2;
+            sbyte readResult;
             uint nLen = 4;
-            num2 = USBComms.ReadUSB(USBComms.szEP2in, pcIoRBuffer, nLen);
-            if (num2 < 0)
+            readResult = USBComms.ReadUSB(USBComms.szEP2in, pcIoRBuffer, nLen);
+            if (readResult < 0)
             {
-                return num2;
+                return readResult;
             }
             // The revision and ribbon replies start with 0xa5, while plain acknowledgements start
             // with 0x55, so a stray acknowledgement read here gives -3.
             if (pcIoRBuffer[0] != 0xa5)
             {
-                return -3;
+                return (sbyte)ReadFWRevisionResult.NotControlHeader;
             }
             // Only an acknowledged reply writes majRev and minRev; otherwise the caller's values
             // stay as they were.
@@ -3685,13 +3685,13 @@ namespace CDEditor
             {
                 majRev = pcIoRBuffer[2];
                 minRev = pcIoRBuffer[3];
-                return 6;
+                return (sbyte)ReadFWRevisionResult.ACK;
             }
             if (pcIoRBuffer[1] == 0x15)
             {
-                return 0x15;
+                return (sbyte)ReadFWRevisionResult.NAK;
             }
-            return -4;
+            return (sbyte)ReadFWRevisionResult.ContentNotACKNAK;
         }
 
         /// <summary>
@@ -3701,16 +3701,16 @@ namespace CDEditor
         public static sbyte Read_RibbonType(ref byte ribbonType)
         {
             byte[] pcIoRBuffer = new byte[3];
-            sbyte num2;
+            sbyte readResult;
             uint nLen = 3;
-            num2 = USBComms.ReadUSB(USBComms.szEP2in, pcIoRBuffer, nLen);
-            if (num2 < 0)
+            readResult = USBComms.ReadUSB(USBComms.szEP2in, pcIoRBuffer, nLen);
+            if (readResult < 0)
             {
-                return num2;
+                return readResult;
             }
             if (pcIoRBuffer[0] != 0xa5)
             {
-                return -3;
+                return (sbyte)ReadRibbonTypeResult.NotControlHeader;
             }
             if (pcIoRBuffer[1] == 6)
             {
@@ -3720,19 +3720,19 @@ namespace CDEditor
                 // overwritten.
                 if ((ribbonType >= 0) && (ribbonType <= 2))
                 {
-                    return 6;
+                    return (sbyte)ReadRibbonTypeResult.ACK;
                 }
                 if (ribbonType == 3)
                 {
-                    return -11;
+                    return (sbyte)ReadRibbonTypeResult.NoCartridgeOrError;
                 }
-                return -12;
+                return (sbyte)ReadRibbonTypeResult.OutOfRangeUnexpectedError;
             }
             if (pcIoRBuffer[1] == 0x15)
             {
-                return 0x15;
+                return (sbyte)ReadRibbonTypeResult.NAK;
             }
-            return -4;
+            return (sbyte)ReadRibbonTypeResult.ContentNotACKNAK;
         }
 
         /// <summary>
@@ -3742,26 +3742,26 @@ namespace CDEditor
         public static sbyte Read_ACKNAK()
         {
             byte[] pcIoRBuffer = new byte[2];
-            sbyte num2;
+            sbyte readResult;
             uint nLen = 2;
-            num2 = USBComms.ReadUSB(USBComms.szEP2in, pcIoRBuffer, nLen);
-            if (num2 < 0)
+            readResult = USBComms.ReadUSB(USBComms.szEP2in, pcIoRBuffer, nLen);
+            if (readResult < 0)
             {
-                return num2;
+                return readResult;
             }
             if (pcIoRBuffer[0] != 0x55)
             {
-                return -3;
+                return (sbyte)ReadACKNAKResult.NotControlHeader;
             }
             if (pcIoRBuffer[1] == 6)
             {
-                return 6;
+                return (sbyte)ReadACKNAKResult.ACK;
             }
             if (pcIoRBuffer[1] == 0x15)
             {
-                return 0x15;
+                return (sbyte)ReadACKNAKResult.NAK;
             }
-            return -4;
+            return (sbyte)ReadACKNAKResult.ContentNotACKNAK;
         }
 
         /// <summary>
@@ -3772,12 +3772,12 @@ namespace CDEditor
         public static sbyte Read_Status(ref byte status, ref byte error, ref short rotationSteps)
         {
             byte[] pcIoRBuffer = new byte[6];
-            sbyte num2;
+            sbyte readResult;
             uint nLen = 6;
-            num2 = USBComms.ReadUSB(USBComms.szEP2in, pcIoRBuffer, nLen);
-            if (num2 < 0)
+            readResult = USBComms.ReadUSB(USBComms.szEP2in, pcIoRBuffer, nLen);
+            if (readResult < 0)
             {
-                return num2;
+                return readResult;
             }
             if (pcIoRBuffer[0] == 170)
             {
@@ -3789,19 +3789,19 @@ namespace CDEditor
                     // 0x8000 and above become negative after the short cast, so 0xff, 0xff gives
                     // -1.
                     rotationSteps = (short)(pcIoRBuffer[4] + (0x100 * pcIoRBuffer[5]));
-                    return 6;
+                    return (sbyte)ReadStatusResult.ACK;
                 }
-                return -6;
+                return (sbyte)ReadStatusResult.StatusHeaderButNotACK;
             }
             if (pcIoRBuffer[0] == 0x55)
             {
                 if (pcIoRBuffer[1] == 0x15)
                 {
-                    return 0x15;
+                    return (sbyte)ReadStatusResult.NAK;
                 }
-                return -5;
+                return (sbyte)ReadStatusResult.ControlHeaderButNotNAK;
             }
-            return -7;
+            return (sbyte)ReadStatusResult.HeaderNotStatusNorControl;
         }
 
         /// <summary>
@@ -3817,7 +3817,7 @@ namespace CDEditor
             // A handle value of -1 is how an open failure is signalled, so no write is attempted.
             if (ptr.ToInt32() == -1)
             {
-                return -2;
+                return (sbyte)WriteUSBResult.UnableToGetHandle;
             }
             flag = DllCall.WriteFile(ptr, pcIoWBuffer, nLen, ref lpBytesReturned, IntPtr.Zero);
             // The handle is closed before the result is checked, so it is released on both the
@@ -3825,9 +3825,9 @@ namespace CDEditor
             DllCall.CloseHandle(ptr);
             if (flag)
             {
-                return 1;
+                return (sbyte)WriteUSBResult.WriteSuccess;
             }
-            return -1;
+            return (sbyte)WriteUSBResult.WriteUnsuccess;
         }
 
         /// <summary>
@@ -3843,7 +3843,7 @@ namespace CDEditor
             ptr = DllCall.open_file(pipe);
             if (ptr.ToInt32() == -1)
             {
-                return -2;
+                return (sbyte)ReadUSBResult.UnableToGetHandle;
             }
             flag = DllCall.ReadFile(ptr, pcIoRBuffer, nLen, ref lpNumberOfBytesRead, IntPtr.Zero);
             // Closed on every path after the read, the same as in WriteUSB, so no handle stays
@@ -3851,9 +3851,9 @@ namespace CDEditor
             DllCall.CloseHandle(ptr);
             if (flag)
             {
-                return 1;
+                return (sbyte)ReadUSBResult.ReadSuccess;
             }
-            return -1;
+            return (sbyte)ReadUSBResult.ReadUnsuccess;
         }
     }
 }

@@ -32,8 +32,8 @@ namespace CDEditor
             // Both result codes start at -99. If the status request does not return 1, dreply
             // keeps -99, matches none of the branches below, and the method ends without any
             // message.
-            sbyte status = -99;
-            sbyte dreply = -99;
+            sbyte status = (sbyte)WriteUSBResult.Reset;
+            sbyte dreply = (sbyte)ReadStatusResult.Reset;
             byte p = 0;
             byte f0 = 0;
             byte f1 = 0;
@@ -42,24 +42,24 @@ namespace CDEditor
             // Read_Status is attempted only after Send_RequestStatus returns 1. It fills two flag
             // bytes and a step count by reference.
             status = USBComms.Send_RequestStatus();
-            if (status == 1)
+            if (status == (sbyte)WriteUSBResult.WriteSuccess)
                 dreply = USBComms.Read_Status(ref f0, ref f1, ref y);
 
             // Replies -1 and -2 are reported as a connection problem. Replies -5, -6 and -7 end
             // the method with no message.
-            if ((dreply == -1) || (dreply == -2))
+            if ((dreply == (sbyte)ReadStatusResult.ReadUnsuccess) || (dreply == (sbyte)ReadStatusResult.UnableToGetHandle))
             {
                 MessageBox.Show("Either the printer is turned off or not connected to the computer.\nAlso also ensure that the driver is installed correctly.", "Cannot Connect to CD/DVD Printer", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if ((dreply == -5) || (dreply == -6) || (dreply == -7))
+            if ((dreply == (sbyte)ReadStatusResult.ControlHeaderButNotNAK) || (dreply == (sbyte)ReadStatusResult.StatusHeaderButNotACK) || (dreply == (sbyte)ReadStatusResult.HeaderNotStatusNorControl))
                 return;
 
             // A reply of 6 carries flags. If bit 0 of f0 is set and f0 bit 2 is also set, one
             // message is shown and the method returns. Otherwise every set bit among the low five
             // bits of f1 shows its own box in turn. For example, f0 = 0x01 with f1 = 0x03 shows
             // the main-switch message and then the cartridge message.
-            if (dreply == 6)
+            if (dreply == (sbyte)ReadStatusResult.ACK)
             {
                 if ((f0 & 0x01) != 0)
                 {
@@ -97,7 +97,7 @@ namespace CDEditor
                     MessageBox.Show("Rotated " + y.ToString() + " Steps");
                 }
             }
-            if (dreply == 21)
+            if (dreply == (sbyte)ReadStatusResult.NAK)
                 p++;
         }
 
