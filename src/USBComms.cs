@@ -2174,19 +2174,19 @@ namespace CDEditor
         /// </summary>
         private static bool HandleReadACKNAK(sbyte sbResult, string SendStringSource)
         {
-            if (sbResult == 6)
+            if (sbResult == (sbyte)ReadACKNAKResult.ACK)
             {
                 return true;
             }
-            if ((sbResult == -1) || (sbResult == -2))
+            if ((sbResult == (sbyte)ReadACKNAKResult.ReadUnsuccess) || (sbResult == (sbyte)ReadACKNAKResult.UnableToGetHandle))
             {
                 return false;
             }
-            if ((sbResult == -4) || (sbResult == -3))
+            if ((sbResult == (sbyte)ReadACKNAKResult.ContentNotACKNAK) || (sbResult == (sbyte)ReadACKNAKResult.NotControlHeader))
             {
                 return false;
             }
-            if (sbResult == 0x15)
+            if (sbResult == (sbyte)ReadACKNAKResult.NAK)
             {
                 return false;
             }
@@ -2211,38 +2211,38 @@ namespace CDEditor
         /// </summary>
         private static bool HandleReadACKNAKStatus(sbyte sbResult, string SendStringSource, ref byte statusByte, ref byte errorByte, ref short rotationSteps, ref bool fatalerror, ref bool blockdatanotfinishedprinting, ref bool carriagenothomeposition, ref bool detectNo24V, ref bool cartridgenotpresent, ref bool carriagenotbacktohomeposition, ref bool eepromerror, ref bool poweroffed, ref bool endofribbon, ref bool detectnocd)
         {
-            if (sbResult == 6)
+            if (sbResult == (sbyte)ReadStatusResult.ACK)
             {
                 // Status byte bits 0, 2 and 3 give fatal error, print unfinished and carriage not
                 // home; error byte bits 0 to 6 give the rest. An error byte of 0x22, for example,
                 // sets cartridgenotpresent (0x02) and endofribbon (0x20) only.
-                fatalerror = (statusByte & 0x1) != 0;
-                blockdatanotfinishedprinting = (statusByte & 0x4) != 0;
-                carriagenothomeposition = (statusByte & 0x8) != 0;
-                detectNo24V = (errorByte & 0x1) != 0;
-                cartridgenotpresent = (errorByte & 0x2) != 0;
-                carriagenotbacktohomeposition = (errorByte & 0x4) != 0;
-                eepromerror = (errorByte & 0x8) != 0;
-                poweroffed = (errorByte & 0x10) != 0;
-                endofribbon = (errorByte & 0x20) != 0;
-                detectnocd = (errorByte & 0x40) != 0;
+                fatalerror = (statusByte & (byte)StatusField.FatalError) != 0;
+                blockdatanotfinishedprinting = (statusByte & (byte)StatusField.BlockDataNotFinishedPrinting) != 0;
+                carriagenothomeposition = (statusByte & (byte)StatusField.CartridgeNotHomePosition) != 0;
+                detectNo24V = (errorByte & (byte)ErrorField.DetectNo24V) != 0;
+                cartridgenotpresent = (errorByte & (byte)ErrorField.CartridgeNotPresent) != 0;
+                carriagenotbacktohomeposition = (errorByte & (byte)ErrorField.CarriageNotBackToHomePosition) != 0;
+                eepromerror = (errorByte & (byte)ErrorField.EEpromError) != 0;
+                poweroffed = (errorByte & (byte)ErrorField.PowerOFFed) != 0;
+                endofribbon = (errorByte & (byte)ErrorField.EndOfRibbon) != 0;
+                detectnocd = (errorByte & (byte)ErrorField.DetectNoCD) != 0;
                 return true;
             }
             // Read errors, wrong header or acknowledgement bytes (-5, -6, -7) and refusal all make
             // Get_Status_Command resend the status request.
-            if ((sbResult == -1) || (sbResult == -2))
+            if ((sbResult == (sbyte)ReadStatusResult.ReadUnsuccess) || (sbResult == (sbyte)ReadStatusResult.UnableToGetHandle))
             {
                 return false;
             }
-            if ((sbResult == -5) || (sbResult == -6))
+            if ((sbResult == (sbyte)ReadStatusResult.ControlHeaderButNotNAK) || (sbResult == (sbyte)ReadStatusResult.StatusHeaderButNotACK))
             {
                 return false;
             }
-            if (sbResult == -7)
+            if (sbResult == (sbyte)ReadStatusResult.HeaderNotStatusNorControl)
             {
                 return false;
             }
-            if (sbResult == 0x15)
+            if (sbResult == (sbyte)ReadStatusResult.NAK)
             {
                 return false;
             }
@@ -2255,19 +2255,19 @@ namespace CDEditor
         /// </summary>
         private static bool HandleRead_FWRevision(sbyte sbResult, string SendStringSource, ref byte majRev, ref byte minRev)
         {
-            if (sbResult == 6)
+            if (sbResult == (sbyte)ReadFWRevisionResult.ACK)
             {
                 return true;
             }
-            if ((sbResult == -1) || (sbResult == -2))
+            if ((sbResult == (sbyte)ReadFWRevisionResult.ReadUnsuccess) || (sbResult == (sbyte)ReadFWRevisionResult.UnableToGetHandle))
             {
                 return false;
             }
-            if ((sbResult == -4) || (sbResult == -3))
+            if ((sbResult == (sbyte)ReadFWRevisionResult.ContentNotACKNAK) || (sbResult == (sbyte)ReadFWRevisionResult.NotControlHeader))
             {
                 return false;
             }
-            if (sbResult == 0x15)
+            if (sbResult == (sbyte)ReadFWRevisionResult.NAK)
             {
                 return false;
             }
@@ -2280,19 +2280,19 @@ namespace CDEditor
         /// </summary>
         private static bool HandleRead_RibbonType(sbyte sbResult, string SendStringSource, ref byte ribbonType)
         {
-            if (sbResult == 6)
+            if (sbResult == (sbyte)ReadRibbonTypeResult.ACK)
             {
                 return true;
             }
-            if ((sbResult == -1) || (sbResult == -2))
+            if ((sbResult == (sbyte)ReadRibbonTypeResult.ReadUnsuccess) || (sbResult == (sbyte)ReadRibbonTypeResult.UnableToGetHandle))
             {
                 return false;
             }
-            if (((sbResult == -4) || (sbResult == -3)) || (sbResult == -12))
+            if (((sbResult == (sbyte)ReadRibbonTypeResult.ContentNotACKNAK) || (sbResult == (sbyte)ReadRibbonTypeResult.NotControlHeader)) || (sbResult == (sbyte)ReadRibbonTypeResult.OutOfRangeUnexpectedError))
             {
                 return false;
             }
-            if (sbResult == 0x15)
+            if (sbResult == (sbyte)ReadRibbonTypeResult.NAK)
             {
                 return false;
             }
