@@ -1095,7 +1095,7 @@ namespace CDEditor
                 // would not help, so the loop is left without retrying.
                 if (!USBComms.HandleWrite(writeResult, "Send_ReinitializeStatus()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 // Only an acknowledgement reply (6) breaks out; a refusal, a bad header or a read
@@ -1112,9 +1112,9 @@ namespace CDEditor
             // 0, 1 or 2.
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -1135,7 +1135,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_GetFWRevision();
                 if (!USBComms.HandleWrite(writeResult, "Send_GetFWRevision()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_FWRevision(ref majRev, ref minRev);
                 if (USBComms.HandleRead_FWRevision(readResult, "Send_GetFWRevision()", ref majRev, ref minRev))
@@ -1147,9 +1147,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -1169,7 +1169,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_GetRibbonType();
                 if (!USBComms.HandleWrite(writeResult, "Send_GetRibbonType()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_RibbonType(ref ribbonType);
                 if (USBComms.HandleRead_RibbonType(readResult, "Send_GetRibbonType()", ref ribbonType))
@@ -1181,9 +1181,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -1202,7 +1202,7 @@ namespace CDEditor
             messageString = "";
             // The starting value is overwritten by the first command result before it is ever
             // compared.
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             short activeSteps = 0;
             bool fatalerror = false;
             bool blockdatanotfinishedprinting = false;
@@ -1214,8 +1214,8 @@ namespace CDEditor
             bool poweroffed = false;
             bool endofribbon = false;
             bool detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 return false;
             }
@@ -1260,8 +1260,8 @@ namespace CDEditor
             }
             // Reached when there is no fatal error, or a fatal error with none of the three known
             // causes.
-            num = USBComms.GetFWRevision_Command(ref majRev, ref minRev);
-            if (num == -1)
+            commandResult = USBComms.GetFWRevision_Command(ref majRev, ref minRev);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1283,7 +1283,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_CarriageHome();
                 if (!USBComms.HandleWrite(writeResult, "Send_CarriageHome()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 if (USBComms.HandleReadACKNAK(readResult, "Send_CarriageHome()"))
@@ -1295,9 +1295,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -1314,7 +1314,7 @@ namespace CDEditor
             bool messageState = false;
             StringBuilder builder = new StringBuilder();
             messageString = "";
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             short activeSteps = 0;
             bool fatalerror = false;
             bool blockdatanotfinishedprinting = false;
@@ -1330,8 +1330,8 @@ namespace CDEditor
             bool detectnocd = false;
             // The carriagenotbacktohomeposition output is passed straight into the sixth position,
             // so the caller sees the value from the last status read.
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1374,8 +1374,8 @@ namespace CDEditor
             }
             // Only sent after the first status shows no blocking cause, so the carriage is not
             // moved while the printer reports no power or an EEPROM error.
-            num = USBComms.Carriage_Home_Command();
-            if (num == -1)
+            commandResult = USBComms.Carriage_Home_Command();
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1393,8 +1393,8 @@ namespace CDEditor
             poweroffed = false;
             endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1460,7 +1460,7 @@ namespace CDEditor
             bool messageState = false;
             StringBuilder builder = new StringBuilder();
             messageString = "";
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             short activeSteps = 0;
             bool fatalerror = false;
             bool blockdatanotfinishedprinting = false;
@@ -1472,8 +1472,8 @@ namespace CDEditor
             bool poweroffed = false;
             bool endofribbon = false;
             bool detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1516,8 +1516,8 @@ namespace CDEditor
             }
             // Sent only after the pre-check passes, for the same reason as in
             // Carriage_Home_Routine.
-            num = USBComms.Carriage_Home_Command();
-            if (num == -1)
+            commandResult = USBComms.Carriage_Home_Command();
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1533,8 +1533,8 @@ namespace CDEditor
             poweroffed = false;
             endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1588,13 +1588,13 @@ namespace CDEditor
                 messageString = "";
             }
             // Both values are reset before reuse; the result of Reinitialize_Status_Command
-            // overwrites num on the next line.
-            num = 37;
+            // overwrites commandResult on the next line.
+            commandResult = 37;
             activeSteps = 0;
             // Sent after homing so the printer's status is reinitialized before the final status
             // read.
-            num = USBComms.Reinitialize_Status_Command();
-            if (num == -1)
+            commandResult = USBComms.Reinitialize_Status_Command();
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1610,8 +1610,8 @@ namespace CDEditor
             poweroffed = false;
             endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1683,7 +1683,7 @@ namespace CDEditor
             bool messageState = false;
             StringBuilder builder = new StringBuilder();
             messageString = "";
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             short activeSteps = 0;
             bool fatalerror = false;
             bool blockdatanotfinishedprinting = false;
@@ -1692,8 +1692,8 @@ namespace CDEditor
             bool carriagenotbacktohomeposition = false;
             bool eepromerror = false;
             bool poweroffed = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1756,8 +1756,8 @@ namespace CDEditor
                 messageString = "";
             }
             // The command is sent only when the first status shows no fatal cause.
-            num = USBComms.Test_Sensors_Command();
-            if (num == -1)
+            commandResult = USBComms.Test_Sensors_Command();
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1772,8 +1772,8 @@ namespace CDEditor
             carriagenotbacktohomeposition = false;
             eepromerror = false;
             poweroffed = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1873,7 +1873,7 @@ namespace CDEditor
             bool messageState = false;
             StringBuilder builder = new StringBuilder();
             messageString = "";
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             short activeSteps = 0;
             bool fatalerror = false;
             bool blockdatanotfinishedprinting = false;
@@ -1885,8 +1885,8 @@ namespace CDEditor
             bool poweroffed = false;
             bool endofribbon = false;
             bool detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1926,8 +1926,8 @@ namespace CDEditor
                 }
             }
             // Sent only after the first status shows no blocking cause.
-            num = USBComms.VerifyEEprom_Command();
-            if (num == -1)
+            commandResult = USBComms.VerifyEEprom_Command();
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -1943,8 +1943,8 @@ namespace CDEditor
             poweroffed = false;
             endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -2010,7 +2010,7 @@ namespace CDEditor
             bool messageState = false;
             StringBuilder builder = new StringBuilder();
             messageString = "";
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             short activeSteps = 0;
             bool fatalerror = false;
             bool blockdatanotfinishedprinting = false;
@@ -2022,8 +2022,8 @@ namespace CDEditor
             bool poweroffed = false;
             bool endofribbon = false;
             bool detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -2066,8 +2066,8 @@ namespace CDEditor
             }
             // The write is acknowledged as a whole; a partial write cannot be told apart from a
             // failed one.
-            num = USBComms.WriteEEpromData_Command(startAddress, numBytes, writeValues);
-            if (num == -1)
+            commandResult = USBComms.WriteEEpromData_Command(startAddress, numBytes, writeValues);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -2083,8 +2083,8 @@ namespace CDEditor
             poweroffed = false;
             endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -2150,7 +2150,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_Test_Sensors();
                 if (!USBComms.HandleWrite(writeResult, "Send_Test_Sensors()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 if (USBComms.HandleReadACKNAK(readResult, "Send_Test_Sensors()"))
@@ -2162,9 +2162,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -2321,7 +2321,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_RequestStatus();
                 if (!USBComms.HandleWrite(writeResult, "Send_RequestStatus()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_Status(ref statusByte, ref errorByte, ref rotationSteps);
                 // Status and error bytes pass through by ref only so that the decoder can read
@@ -2335,9 +2335,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -2354,7 +2354,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_SetPrintInformation(datasize, startpos, Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime);
                 if (!USBComms.HandleWrite(writeResult, "Send_SetPrintInformation(datasize,(short)(startpos),Ton1,Toff1,Ton2,Toff2,Ton3,Toff3)"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 if (USBComms.HandleReadACKNAK(readResult, "Send_SetPrintInformation(datasize,(short)(startpos),Ton1,Toff1,Ton2,Toff2,Ton3,Toff3)"))
@@ -2366,9 +2366,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -2384,7 +2384,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_VerifyEEProm();
                 if (!USBComms.HandleWrite(writeResult, "Send_VerifyEEProm()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 if (USBComms.HandleReadACKNAK(readResult, "Send_VerifyEEProm()"))
@@ -2396,9 +2396,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -2415,7 +2415,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_WriteEEpromData(startAddress, numBytes, writeValues);
                 if (!USBComms.HandleWrite(writeResult, "Send_WriteEEpromData()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 if (USBComms.HandleReadACKNAK(readResult, "Send_WriteEEpromData()"))
@@ -2427,9 +2427,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -2446,7 +2446,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_StartPrint();
                 if (!USBComms.HandleWrite(writeResult, "Send_StartPrint()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 if (USBComms.HandleReadACKNAK(readResult, "Send_StartPrint()"))
@@ -2458,9 +2458,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -2473,9 +2473,9 @@ namespace CDEditor
             num1 = USBComms.Send_PrintDATA(pcIoWBuffer, datasize);
             if (!USBComms.HandleWrite(num1, "Send_PrintDATA(pcIoWBuffer, datasize)"))
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -2493,7 +2493,7 @@ namespace CDEditor
             bool messageState = false;
             StringBuilder builder = new StringBuilder();
             messageString = "";
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             short activeSteps = 0;
             bool fatalerror = false;
             blockdatanotfinishedprinting = false;
@@ -2505,8 +2505,8 @@ namespace CDEditor
             bool poweroffed = false;
             endofribbon = false;
             bool detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -2585,8 +2585,8 @@ namespace CDEditor
             {
                 // The parameters are sent again on every pass, so each repeat prints the same area
                 // at the same start position.
-                num = USBComms.SetPrintInformation_Command(datasize, startpos, Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime);
-                if (num == -1)
+                commandResult = USBComms.SetPrintInformation_Command(datasize, startpos, Ton1, Toff1, Ton2, Toff2, Ton3, Toff3, restTime);
+                if (commandResult == (sbyte)CommandResult.Fail)
                 {
                     builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                     messageString = builder.ToString();
@@ -2596,8 +2596,8 @@ namespace CDEditor
                     return false;
                 // Must follow the parameter packet; the printer is started before any image data
                 // is sent.
-                num = USBComms.StartPrint_Command();
-                if (num == -1)
+                commandResult = USBComms.StartPrint_Command();
+                if (commandResult == (sbyte)CommandResult.Fail)
                 {
                     builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                     messageString = builder.ToString();
@@ -2607,8 +2607,8 @@ namespace CDEditor
                     return false;
                 // datasize bytes of pcIoWBuffer are written; pcIoWBuffer must hold at least that
                 // many bytes.
-                num = USBComms.PrintDATA_Command(pcIoWBuffer, datasize);
-                if (num == -1)
+                commandResult = USBComms.PrintDATA_Command(pcIoWBuffer, datasize);
+                if (commandResult == (sbyte)CommandResult.Fail)
                 {
                     builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                     messageString = builder.ToString();
@@ -2628,8 +2628,8 @@ namespace CDEditor
                 poweroffed = false;
                 endofribbon = false;
                 detectnocd = false;
-                num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-                if (num == -1)
+                commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+                if (commandResult == (sbyte)CommandResult.Fail)
                 {
                     builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                     messageString = builder.ToString();
@@ -2704,8 +2704,8 @@ namespace CDEditor
                 // repeatPrint = 2 it is sent after passes 0 and 1.
                 if (i != repeatPrint)
                 {
-                    num = USBComms.Test_Sensors_Command();
-                    if (num == -1)
+                    commandResult = USBComms.Test_Sensors_Command();
+                    if (commandResult == (sbyte)CommandResult.Fail)
                     {
                         builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                         messageString = builder.ToString();
@@ -2731,7 +2731,7 @@ namespace CDEditor
             bool messageState = false;
             StringBuilder builder = new StringBuilder();
             messageString = "";
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             short activeSteps = 0;
             bool fatalerror = false;
             blockdatanotfinishedprinting = false;
@@ -2743,8 +2743,8 @@ namespace CDEditor
             bool poweroffed = false;
             bool endofribbon = false;
             bool detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -2782,16 +2782,16 @@ namespace CDEditor
             }
             // Only startpos varies; the data size of 10 and the timing values of 1 are fixed for
             // every move.
-            num = USBComms.SetPrintInformation_Command(10, startpos, 1, 1, 1, 1, 1, 1, 1);
-            if (num == -1)
+            commandResult = USBComms.SetPrintInformation_Command(10, startpos, 1, 1, 1, 1, 1, 1, 1);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
                 return false;
             }
             // The move happens on the start command; no image data follows.
-            num = USBComms.StartPrint_Command();
-            if (num == -1)
+            commandResult = USBComms.StartPrint_Command();
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -3035,7 +3035,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_DemoPrint(Ton1, Toff1, Ton2, Toff2, Ton3, Toff3);
                 if (!USBComms.HandleWrite(writeResult, "Send_DemoPrint()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 if (USBComms.HandleReadACKNAK(readResult, "Send_DemoPrint()"))
@@ -3047,9 +3047,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -3062,9 +3062,9 @@ namespace CDEditor
             Thread.CurrentThread.CurrentCulture = info;
             Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
             ResourceManager manager = new ResourceManager("CDEditor.USBCommsRes", System.Reflection.Assembly.GetExecutingAssembly());
-            sbyte num = 0x25;
-            num = USBComms.DemoPrint_Command(Ton1, Toff1, Ton2, Toff2, Ton3, Toff3);
-            if (num == -1)
+            sbyte commandResult = 0x25;
+            commandResult = USBComms.DemoPrint_Command(Ton1, Toff1, Ton2, Toff2, Ton3, Toff3);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 messageString = manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2");
                 return false;
@@ -3087,7 +3087,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_Rotate(blockPositionNow, blockToPrintNext);
                 if (!USBComms.HandleWrite(writeResult, "Send_Rotate(blockPositionNow, blockToPrintNext)"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 if (USBComms.HandleReadACKNAK(readResult, "Send_Rotate(blockPositionNow, blockToPrintNext)"))
@@ -3099,9 +3099,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -3118,7 +3118,7 @@ namespace CDEditor
             bool messageState = false;
             StringBuilder builder = new StringBuilder();
             messageString = "";
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             rotationSteps = 0;
             bool fatalerror = false;
             blockdatanotfinishedprinting = false;
@@ -3130,8 +3130,8 @@ namespace CDEditor
             bool poweroffed = false;
             endofribbon = false;
             bool detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref rotationSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref rotationSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -3210,8 +3210,8 @@ namespace CDEditor
             }
             // The packet carries the distance as (to - from) steps, so it never holds an absolute
             // position.
-            num = USBComms.Rotation_Command(blockPositionNow, blockToPrintNext);
-            if (num == -1)
+            commandResult = USBComms.Rotation_Command(blockPositionNow, blockToPrintNext);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -3229,8 +3229,8 @@ namespace CDEditor
             detectnocd = false;
             // rotationSteps is overwritten by this read, so the caller sees the count after the
             // move and not the one from before it.
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref rotationSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref rotationSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -3324,7 +3324,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_ChangeCartridge();
                 if (!USBComms.HandleWrite(writeResult, "Send_ChangeCartridge()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 if (USBComms.HandleReadACKNAK(readResult, "Send_ChangeCartridge()"))
@@ -3336,9 +3336,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -3356,7 +3356,7 @@ namespace CDEditor
             bool messageState = false;
             StringBuilder builder = new StringBuilder();
             messageString = "";
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             short activeSteps = 0;
             bool fatalerror = false;
             bool blockdatanotfinishedprinting = false;
@@ -3368,8 +3368,8 @@ namespace CDEditor
             bool poweroffed = false;
             bool endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -3416,8 +3416,8 @@ namespace CDEditor
                     return true;
                 }
             }
-            num = USBComms.Change_Cartridge_Start_Command();
-            if (num == -1)
+            commandResult = USBComms.Change_Cartridge_Start_Command();
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -3433,8 +3433,8 @@ namespace CDEditor
             poweroffed = false;
             endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -3496,7 +3496,7 @@ namespace CDEditor
                 writeResult = USBComms.Send_ChangeCartridgeFinish();
                 if (!USBComms.HandleWrite(writeResult, "Send_ChangeCartridgeFinish()"))
                 {
-                    return -1;
+                    return (sbyte)CommandResult.Fail;
                 }
                 readResult = USBComms.Read_ACKNAK();
                 if (USBComms.HandleReadACKNAK(readResult, "Send_ChangeCartridgeFinish()"))
@@ -3508,9 +3508,9 @@ namespace CDEditor
             while (attempts < 3);
             if (attempts == 3)
             {
-                return -1;
+                return (sbyte)CommandResult.Fail;
             }
-            return 1;
+            return (sbyte)CommandResult.Success;
         }
 
         /// <summary>
@@ -3527,7 +3527,7 @@ namespace CDEditor
             bool messageState = false;
             StringBuilder builder = new StringBuilder();
             messageString = "";
-            sbyte num = 0x25;
+            sbyte commandResult = 0x25;
             short activeSteps = 0;
             bool fatalerror = false;
             bool blockdatanotfinishedprinting = false;
@@ -3539,8 +3539,8 @@ namespace CDEditor
             bool poweroffed = false;
             endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -3586,8 +3586,8 @@ namespace CDEditor
                     return false;
                 }
             }
-            num = USBComms.Change_Cartridge_Finish_Command();
-            if (num == -1)
+            commandResult = USBComms.Change_Cartridge_Finish_Command();
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
@@ -3603,8 +3603,8 @@ namespace CDEditor
             poweroffed = false;
             endofribbon = false;
             detectnocd = false;
-            num = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
-            if (num == -1)
+            commandResult = USBComms.Get_Status_Command(ref fatalerror, ref blockdatanotfinishedprinting, ref carriagenothomeposition, ref detectNo24V, ref cartridgenotpresent, ref carriagenotbacktohomeposition, ref eepromerror, ref poweroffed, ref endofribbon, ref detectnocd, ref activeSteps);
+            if (commandResult == (sbyte)CommandResult.Fail)
             {
                 builder.Append(manager.GetString("NotConnected1") + "\n" + manager.GetString("NotConnected2"));
                 messageString = builder.ToString();
